@@ -1,0 +1,21 @@
+#!/usr/bin/env bash
+# Builds DravoRio, the HMI, the stand-ins in stubs/ and the tests, then runs the tests on Mono.
+# Usage: bash build.sh        (build and test)
+#        bash build.sh build  (build only)
+set -euo pipefail
+cd "$(dirname "$0")"
+CONF=Debug
+
+dotnet build tests/DravoRio.Tests/DravoRio.Tests.csproj -c $CONF -nologo -v q
+
+# the controller stand-in, beside DravoRio.dll wherever it is loaded
+mkdir -p stubs/bin
+gcc -std=gnu11 -Wall -O2 -shared -fPIC -fvisibility=hidden -Wl,-z,nodelete -o stubs/bin/libDravoRioSnet.so stubs/snet_controller.c -lpthread -lm
+for out in tests/DravoRio.Tests/bin/$CONF/net48; do
+    cp stubs/bin/*.so "$out"/
+done
+
+[ "${1:-}" = build ] && exit 0
+
+RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)/xunit.console.exe
+xvfb-run -a mono "$RUNNER" tests/DravoRio.Tests/bin/$CONF/net48/DravoRio.Tests.dll -parallel none -noshadow
