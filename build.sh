@@ -6,12 +6,14 @@ set -euo pipefail
 cd "$(dirname "$0")"
 CONF=Debug
 
+dotnet build 001_RalvoRio/RalvoRio.csproj -c $CONF -nologo -v q
 dotnet build tests/DravoRio.Tests/DravoRio.Tests.csproj -c $CONF -nologo -v q
 
-# the controller stand-in, beside DravoRio.dll wherever it is loaded
+# the stand-ins: the controller beside DravoRio.dll wherever it is loaded, kernel32's ini calls
 mkdir -p stubs/bin
 gcc -std=gnu11 -Wall -O2 -shared -fPIC -fvisibility=hidden -Wl,-z,nodelete -o stubs/bin/libDravoRioSnet.so stubs/snet_controller.c -lpthread -lm
-for out in tests/DravoRio.Tests/bin/$CONF/net48; do
+gcc -std=gnu11 -Wall -O2 -shared -fPIC -fvisibility=hidden -o stubs/bin/libkernel32.so stubs/kernel32_ini.c
+for out in 001_RalvoRio/bin/$CONF/net48 tests/DravoRio.Tests/bin/$CONF/net48; do
     cp stubs/bin/*.so "$out"/
 done
 

@@ -707,7 +707,7 @@ namespace RalvoRio
             }
             do
             {
-                result = ((SnetDevice)device.snetapi).MoveSingle(nAxis, SnetDevice.eSnetMoveType.SNET_MOVETYPE_ABS, move1);
+                result = ((SnetDevice)device.snetapi).MoveSingle(nAxis, SnetDevice.eSnetMoveType.Scurve, move1);
                 if (result != 0)            // Stop repeating if error occurs
                 {
                     if (nType == 0)
@@ -776,7 +776,7 @@ namespace RalvoRio
                         break;
                     }
                 }
-                result = ((SnetDevice)device.snetapi).MoveSingle(nAxis, SnetDevice.eSnetMoveType.SNET_MOVETYPE_ABS, move0);
+                result = ((SnetDevice)device.snetapi).MoveSingle(nAxis, SnetDevice.eSnetMoveType.Scurve, move0);
                 if (result != 0)            // Stop repeating if error occurs
                 {
                     if (nType == 0)
@@ -964,7 +964,7 @@ namespace RalvoRio
                     {
                         if (axis.gridColNo == e.ColumnIndex)
                         {
-                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.SNET_MOVETYPE_ABS, axisMove0[i]);
+                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, axisMove0[i]);
                         }
                         i++;
                     }
@@ -974,7 +974,7 @@ namespace RalvoRio
                     {
                         if (axis.gridColNo == e.ColumnIndex)
                         {
-                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.SNET_MOVETYPE_ABS, axisMove1[i]);
+                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, axisMove1[i]);
                         }
                         i++;
                     }
@@ -1155,7 +1155,7 @@ namespace RalvoRio
                         {
                             axisMove0[i].velocity = device.listAxis[i].nJogVelocity;
                             axisMove0[i].position = -1;
-                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.SNET_MOVETYPE_CONT, axisMove0[i]);
+                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Velocity, axisMove0[i]);
                         }
                         i++;
                     }
@@ -1167,7 +1167,7 @@ namespace RalvoRio
                         {
                             axisMove1[i].velocity = device.listAxis[i].nJogVelocity;
                             axisMove1[i].position = 1;
-                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.SNET_MOVETYPE_CONT, axisMove1[i]);
+                            device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Velocity, axisMove1[i]);
                         }
                         i++;
                     }

@@ -11,9 +11,6 @@ using System.Threading;
 using System.Collections.Generic;
 using RalvoRio.Properties;
 using DravoRio;
-using DravoRio.Network;
-using DravoRio.ics;
-using DravoRio.Snet;
 
 namespace RalvoRio
 {
@@ -700,7 +697,7 @@ namespace RalvoRio
                             move_component.decel = axis.dec;
                             move_component.velocity = axis.feed;
                             move_component.position = axis.pos0;
-                            ((SnetDevice)device.snetapi).MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.MOVE_TYPE_SCURVE, move_component);
+                            ((SnetDevice)device.snetapi).MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, move_component);
                             if (error != 0)
                             {
                                 device.AddLog("Form_Job.ExecuteJobStep: Failed to call eSnetMoveAxisPast(error: " + error.ToString() + ")", true);

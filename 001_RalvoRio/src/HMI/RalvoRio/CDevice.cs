@@ -122,7 +122,7 @@ namespace RalvoRio
             return device;
         }
 
-        public void AddLog(string strMsg, bool bDisp)
+        public void AddLog(string strMsg, bool bDisp = true)
         {
             StLog log = new StLog();
             log.strTime = GetCurSysTime();
