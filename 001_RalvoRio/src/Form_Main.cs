@@ -31,11 +31,13 @@ namespace RalvoRio
             this.listLog = new ListBox();
             this.timerLog = new Timer();
 
+            this.btnConnect.Name = "btnConnect";
             this.btnConnect.Location = new Point(12, 12);
             this.btnConnect.Size = new Size(100, 28);
             this.btnConnect.Text = "Connect";
             this.btnConnect.Click += new EventHandler(this.btnConnect_Click);
 
+            this.btnDisconnect.Name = "btnDisconnect";
             this.btnDisconnect.Location = new Point(118, 12);
             this.btnDisconnect.Size = new Size(100, 28);
             this.btnDisconnect.Text = "Disconnect";
@@ -43,6 +45,7 @@ namespace RalvoRio
 
             this.lbState.Location = new Point(230, 18);
             this.lbState.Size = new Size(420, 20);
+            this.lbVersion.Name = "lbVersion";
             this.lbVersion.Location = new Point(12, 48);
             this.lbVersion.Size = new Size(640, 20);
 
@@ -59,6 +62,7 @@ namespace RalvoRio
             AddScreen("Home Event", "Form_CodeHomeEventId", () => new Form_CodeHomeEventId());
             AddScreen("EtherCAT", "Form_EcatStatus", () => new Form_EcatStatus(CDevice.GetInstance().snetapi));
 
+            this.listLog.Name = "listLog";
             this.listLog.Location = new Point(12, 180);
             this.listLog.Size = new Size(640, 220);
 
@@ -121,7 +125,7 @@ namespace RalvoRio
             }
         }
 
-        public void btnConnect_Click(object sender, EventArgs e)
+        private void btnConnect_Click(object sender, EventArgs e)
         {
             CDevice device = CDevice.GetInstance();
             CIni ini = new CIni();
@@ -154,7 +158,7 @@ namespace RalvoRio
             device.AddLog("connected, " + lbVersion.Text);
         }
 
-        public void btnDisconnect_Click(object sender, EventArgs e)
+        private void btnDisconnect_Click(object sender, EventArgs e)
         {
             CDevice device = CDevice.GetInstance();
             device.snetapi.Disconnect();

@@ -164,7 +164,7 @@ namespace RalvoRio
         /// </summary>
         void GetActionButtonImage()
         {
-            string path = System.Windows.Forms.Application.StartupPath + "\\Config\\" + Assembly.GetExecutingAssembly().GetName().Name + "\\Image\\";
+            string path = System.Windows.Forms.Application.StartupPath + "/Config/" + Assembly.GetExecutingAssembly().GetName().Name + "/Image/";
             imgMovePos0 = Image.FromFile(path + "move1_24.png");
             imgMovePos1 = Image.FromFile(path + "move2_24.png");
             imgRepeat = Image.FromFile(path + "repeat_24.png");

@@ -1,0 +1,92 @@
+using System;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalvoRio.Tests
+{
+    // the program's own start: the main form, started once for all tests, connected to the
+    // controller stand-in at an address on this machine
+    public class Hmi : IDisposable
+    {
+        public static string ConfigDir = Path.Combine(Application.StartupPath, "Config", "RalvoRio");
+        public Form_Main Main;
+        // message boxes shown so far (caption: text), closed as they open
+        public static System.Collections.Generic.List<string> Dialogs = new System.Collections.Generic.List<string>();
+        System.Windows.Forms.Timer timerDialogs = new System.Windows.Forms.Timer();
+
+        public Hmi()
+        {
+            Directory.CreateDirectory(ConfigDir);
+            File.WriteAllText(Path.Combine(ConfigDir, "RalvoRio.ini"), "[BASIC]\nNetId=7\nipv4_1=127\nipv4_2=1\nipv4_3=1\n" +
+                "[AXIS_0]\nuse=1\n[AXIS_1]\nuse=1\n[AXIS_2]\nuse=1\n[AXIS_3]\nuse=1\n");
+            timerDialogs.Interval = 50;
+            timerDialogs.Tick += (sender, e) => CloseDialogs();
+            timerDialogs.Start();
+            Main = new Form_Main();
+            Main.Show();
+            Click(Main, "btnConnect");
+            Assert.Equal(CDefines.nConnect, CDevice.GetInstance().nConnect);
+        }
+
+        public void Dispose()
+        {
+            Main.Close();
+        }
+
+        static void CloseDialogs()
+        {
+            foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
+            {
+                if (form.GetType().Name != "MessageBoxForm") continue;
+                var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+                lock (Dialogs) Dialogs.Add(form.Text + ": " + text?.GetValue(form));
+                form.Close();
+            }
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Control parent, string name)
+        {
+            Find<Button>(parent, name).PerformClick();
+            Pump();
+        }
+
+        // opens a screen through the main form's button
+        public T Open<T>(string name) where T : Form
+        {
+            Click(Main, "bn" + name);
+            return (T)Application.OpenForms[name];
+        }
+
+        public static void Pump(int ms = 0)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            do
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            } while (DateTime.Now < end);
+        }
+
+        public static void WaitFor(Func<bool> done, int ms = 10000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!done())
+            {
+                Assert.True(DateTime.Now < end, "timed out");
+                Pump(10);
+            }
+        }
+    }
+
+    [CollectionDefinition("hmi")]
+    public class HmiCollection : ICollectionFixture<Hmi>
+    {
+    }
+}
