@@ -14,8 +14,12 @@ dotnet build tests/RalvoRio.Tests/RalvoRio.Tests.csproj -c $CONF -nologo -v q
 mkdir -p stubs/bin
 gcc -std=gnu11 -Wall -O2 -shared -fPIC -fvisibility=hidden -Wl,-z,nodelete -o stubs/bin/libDravoRioSnet.so stubs/snet_controller.c -lpthread -lm
 gcc -std=gnu11 -Wall -O2 -shared -fPIC -fvisibility=hidden -o stubs/bin/libkernel32.so stubs/kernel32_ini.c
+# the scope's plot program stand-in, run from the program's folder
+mcs -nologo -out:stubs/bin/scope_plotly.exe stubs/scope_plotly/scope_plotly.cs
 for out in 001_RalvoRio/bin/$CONF/net48 tests/*/bin/$CONF/net48; do
     cp stubs/bin/*.so "$out"/
+    mkdir -p "$out"/scope "$out"/scope_plotly
+    cp stubs/bin/scope_plotly.exe "$out"/scope_plotly/
 done
 
 [ "${1:-}" = build ] && exit 0

@@ -44,7 +44,7 @@ enum { Scurve = 1000, Trapezoidal = 1001, Velocity = 1002, ScurveIo = 1003, Trap
 #define RIO_POINTS 64
 #define ECAT_SLAVES 4
 #define TABLES 64
-#define MONITOR_MAX 65536
+#define MONITOR_MAX 20000   /* ints the motion monitor's buffer holds */
 #define FW_FILE_MAX (64 * 1024 * 1024)
 
 typedef struct { int id, jerk, accel, decel, velocity, position; } MOVE_COMPONENT;
@@ -1044,7 +1044,7 @@ API eSnetSetMonitorMotionStart(int net, int axis, int acq_count, int time_scale)
     BEGIN; AXIS(axis);
     if (acq_count < 1 || time_scale < 1) END(InvalidArgument);
     n->mon_axis = axis; n->mon_scale = time_scale; n->mon_count = 0;
-    n->mon_max = acq_count * 4 > MONITOR_MAX ? MONITOR_MAX : acq_count * 4;
+    n->mon_max = MONITOR_MAX;   /* records until the buffer is full */
     n->mon_next = 0; n->mon_run = 1;
     END(Success);
 }

@@ -61,6 +61,8 @@ namespace RalvoRio
             AddScreen("Enc / Capture", "Form_EncCap", () => new Form_EncCap());
             AddScreen("Home Event", "Form_CodeHomeEventId", () => new Form_CodeHomeEventId());
             AddScreen("EtherCAT", "Form_EcatStatus", () => new Form_EcatStatus(CDevice.GetInstance().snetapi));
+            AddScreen("Scope", "Form_Scope", () => new Form_Scope());
+            AddScreen("QC", "Form_Qc", () => new Form_Qc());
 
             this.listLog.Name = "listLog";
             this.listLog.Location = new Point(12, 180);

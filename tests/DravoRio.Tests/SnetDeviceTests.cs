@@ -365,7 +365,7 @@ namespace DravoRio.Tests
             dev.PulseGetUserInputPoint(0, 15, ref on);
             Assert.True(on);
 
-            dev.SetMonitorMotionStart(7, 100, 5);
+            dev.SetMonitorMotionStart(7, 1, 5);
             dev.SetRepeatInfo(7, 50000, 1, 1, 1, 0, 1000, 20, 0);
             Assert.Equal(0, dev.SetRepeatStart(7));
             Thread.Sleep(60);

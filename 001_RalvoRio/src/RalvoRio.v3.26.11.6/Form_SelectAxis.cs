@@ -130,8 +130,8 @@ namespace RalvoRio
                 string strSelectAxis = string.Format("axis_{0}", mDevice.listAxis[i].nHwId);
                 gridSelectAxis.Rows.Add(strSelectAxis);
                 DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)gridSelectAxis.Rows[i].Cells[1];
-                if (mDevice.listAxis[i].nUse > 0) cell.Value = 1;
-                else cell.Value = 0;
+                if (mDevice.listAxis[i].nUse > 0) cell.Value = true;
+                else cell.Value = false;
 
             }
             for (i = 0; i < gridSelectAxis.Rows.Count; i++)
@@ -255,7 +255,7 @@ namespace RalvoRio
 
             for(int i=0; i<mDevice.listAxis.Count; i++)
             {
-                gridSelectAxis.Rows[i].Cells[1].Value = bCheckValue;
+                gridSelectAxis.Rows[i].Cells[1].Value = bCheckValue == 1;
             }
 
 
@@ -310,8 +310,8 @@ namespace RalvoRio
             for (int i = 0; i < mDevice.listAxis.Count; i++)
             {
                 DataGridViewCheckBoxCell cell = (DataGridViewCheckBoxCell)gridSelectAxis.Rows[i].Cells[1];
-                if (mDevice.listAxis[i].nUse > 0) cell.Value = 1;
-                else cell.Value = 0;
+                if (mDevice.listAxis[i].nUse > 0) cell.Value = true;
+                else cell.Value = false;
 
             }
             for (int i = 0; i < gridSelectAxis.Rows.Count; i++)

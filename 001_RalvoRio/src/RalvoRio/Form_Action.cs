@@ -1153,7 +1153,7 @@ namespace RalvoRio
                     {
                         if (axis.gridColNo == e.ColumnIndex)
                         {
-                            axisMove0[i].velocity = device.listAxis[i].nJogVelocity;
+                            axisMove0[i].velocity = device.listSwAxis[i].nJogVelocity;
                             axisMove0[i].position = -1;
                             device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Velocity, axisMove0[i]);
                         }
@@ -1165,7 +1165,7 @@ namespace RalvoRio
                     {
                         if (axis.gridColNo == e.ColumnIndex)
                         {
-                            axisMove1[i].velocity = device.listAxis[i].nJogVelocity;
+                            axisMove1[i].velocity = device.listSwAxis[i].nJogVelocity;
                             axisMove1[i].position = 1;
                             device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Velocity, axisMove1[i]);
                         }

@@ -170,12 +170,12 @@ namespace RalvoRio
 
                 if (bOn)
                 {
-                    listbox.Value = 1;
+                    listbox.Value = true;
                     dev.listSwAxis[row].nLoopback = 1;
                 }
                 else
                 {
-                    listbox.Value = 0;
+                    listbox.Value = false;
                     dev.listSwAxis[row].nLoopback = 0;
                 }
 
@@ -294,7 +294,7 @@ namespace RalvoRio
                         dev.CheckCommResult((int)Emotion.sneterrors.SNetGetLoopback, nRet);
 
                         dev.listSwAxis[idx].nLoopback = 1;
-                        gridLoopback.Rows[idx].Cells[1].Value = bRead ? 1 : 0;
+                        gridLoopback.Rows[idx].Cells[1].Value = bRead;
                     }
                 }
                 else // Loopback Off
@@ -308,8 +308,8 @@ namespace RalvoRio
                         nRet = dev.snetapi.GetLoopback(axis, ref bRead);
                         dev.CheckCommResult((int)Emotion.sneterrors.SNetGetLoopback, nRet);
 
-                        dev.listAxis[idx].nLoopback = (int)eBool.False;
-                        gridLoopback.Rows[idx].Cells[1].Value = bRead ? 1 : 0;
+                        dev.listSwAxis[idx].nLoopback = (int)eBool.False;
+                        gridLoopback.Rows[idx].Cells[1].Value = bRead;
                     }
                 }
             }

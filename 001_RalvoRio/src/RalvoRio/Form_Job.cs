@@ -743,6 +743,7 @@ namespace RalvoRio
                 {
                     UpdateJobStepUI(stepIdx, "Step " + (stepIdx + 1).ToString() + "...", false, true, "");
                     jobStepList[stepIdx].loopCondition.index = 0;
+                    goToStepNo = -1;
                 }
                 else
                 {

@@ -89,7 +89,7 @@ namespace RalvoRio
                 model = (int)eModel.s040;
                 _qcIni.WriteIniFile("QC", "model", model.ToString());
             }
-            if (dev.nDeviceId == (int)CDevice.eDeviceId.ecat)
+            if (dev.nDeviceId == CDefines.snetEcat)
             {
                 model = (int)eModel.secat;
                 cbCountAx.SelectedIndex = 1; // 2 axis
@@ -134,7 +134,7 @@ namespace RalvoRio
                 dev.qcAxes = 8; // 8 axis
             else dev.qcAxes = 4; // 4 axis
 
-            if (dev.nDeviceId == (int)CDevice.eDeviceId.ecat)
+            if (dev.nDeviceId == CDefines.snetEcat)
             {
                 dev.qcAxes = GetCountAxFromCombo(cbCountAx.SelectedIndex);
 
@@ -284,6 +284,21 @@ namespace RalvoRio
             }
 
             return path;
+        }
+
+        // the result file: a copy of the original file with one CSV line of this QC's results
+        private void JobMakeFile()
+        {
+            bool bOk;
+            string path = CopyFile(out bOk);
+            if (!bOk) return;
+
+            string[] results = {
+                cbModel.Text, tbSN.Text, tbTester.Text, DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss"), label1.Text,
+                checkBox1.Text, checkBox2.Text, checkBox7.Text, label6.Text, label7.Text,
+                checkBox4.Text, checkBox3.Text, checkBox5.Text, chkPio.Text };
+            File.AppendAllText(path, string.Join(",", results) + Environment.NewLine);
+            MessageBox.Show(path, "make file");
         }
 
         /// <summary>
@@ -684,7 +699,7 @@ namespace RalvoRio
             Form frm = Application.OpenForms["Form_Io"];
             if (frm == null)
             {
-                if (dev.nDeviceId == (int)CDevice.eDeviceId.ecat) dev.nIosSelectTabIdx = eIosSelectTab.ecatIo;
+                if (dev.nDeviceId == CDefines.snetEcat) dev.nIosSelectTabIdx = eIosSelectTab.ecatIo;
                 else dev.nIosSelectTabIdx = eIosSelectTab.axisIo;
                 Form_Io io = new Form_Io();
                 io.Owner = this;
@@ -903,7 +918,7 @@ namespace RalvoRio
             dev.ptQcAxisIoTestResult.X = 0;
             dev.ptQcAxisIoTestResult.Y = 0;
 
-            if (dev.nDeviceId == (int)CDevice.eDeviceId.ecat)
+            if (dev.nDeviceId == CDefines.snetEcat)
             {
                 for (int stType = 0; stType < 2; stType++)
                 {
@@ -1332,7 +1347,7 @@ namespace RalvoRio
                             _vel = dev.listSwAxis[axNo].nVel;
                             if ((moveCount % 2) == 0) _pos = dev.listSwAxis[axNo].nPos0;
                             else _pos = dev.listSwAxis[axNo].nPos1;
-                            dev.snetapi.MoveSingleEx(axNo, SnetDevice.eSnetMoveType.MV_ABS, _vel, _acc, _dec, _trans, _pos);
+                            dev.snetapi.MoveSingleEx(axNo, SnetDevice.eSnetMoveType.Scurve, _vel, _acc, _dec, _trans, _pos);
                             _arrived[axNo] = 0;
                         }
                         // check arrived, if they all are arrived set _arrived to 0
@@ -1593,7 +1608,7 @@ namespace RalvoRio
             }
             else
             {
-                dev.strSelectedFpgaFile = label2.Text;
+                dev.strSelectedOsFile = label2.Text;
 
                 StCmd cmd = new StCmd();
                 cmd.nNetId = dev.nNetId;

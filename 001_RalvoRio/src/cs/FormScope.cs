@@ -22,7 +22,7 @@ namespace RalvoRio
         }
         private const string _pythonFolder = "scope_plotly";
         private const string _pythonExe = "scope_plotly.exe";
-        private const string _htmlFile = "scope\\temp_scope.html";
+        private const string _htmlFile = "scope/temp_scope.html";
         internal int m_nSelectAxis = 0;
         internal int m_nMonitorGetDataBuffStartIdx = 0;
         internal int m_nTimeScale = 1;
@@ -278,7 +278,7 @@ namespace RalvoRio
         {
             CDevice device = CDevice.GetInstance();
 
-            using (StreamWriter outputFile = new StreamWriter("scope\\temp_scope.csv"))
+            using (StreamWriter outputFile = new StreamWriter("scope/temp_scope.csv"))
             {
                 outputFile.WriteLine("time,pos_cmd,pos_act,pos_err,vel_cmd,vel_act,vel_err,pos_ins,mot_don");
                 for (int dCount = 0; dCount < m_nScopeTimeCount; dCount++)
@@ -431,7 +431,7 @@ namespace RalvoRio
                 if (saveFile.FileName != "")
                 {
                     string sSaveFile = saveFile.FileName;
-                    string sSrcFile = string.Format("scope\\temp_scope.csv");
+                    string sSrcFile = string.Format("scope/temp_scope.csv");
                     File.Copy(sSrcFile, sSaveFile, true);                   
                 }
             }
