@@ -20,7 +20,7 @@ namespace RalvoRio.Tests
         {
             Directory.CreateDirectory(ConfigDir);
             File.WriteAllText(Path.Combine(ConfigDir, "RalvoRio.ini"), "[BASIC]\nNetId=7\nipv4_1=127\nipv4_2=1\nipv4_3=1\n" +
-                "[AXIS_0]\nuse=1\n[AXIS_1]\nuse=1\n[AXIS_2]\nuse=1\n[AXIS_3]\nuse=1\n");
+                "[AXIS_0]\nuse=1\n[AXIS_1]\nuse=1\n[AXIS_2]\nuse=1\n[AXIS_5]\nuse=1\njogVelocity=3000\nvelocity=20000\npos1=2000\n");
             timerDialogs.Interval = 50;
             timerDialogs.Tick += (sender, e) => CloseDialogs();
             timerDialogs.Start();
@@ -44,6 +44,22 @@ namespace RalvoRio.Tests
                 lock (Dialogs) Dialogs.Add(form.Text + ": " + text?.GetValue(form));
                 form.Close();
             }
+        }
+
+        // a form's own event handler, called as its control raises it
+        public static object Call(object form, string name, params object[] args)
+        {
+            var method = form.GetType().GetMethod(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance);
+            object result = method.Invoke(form, args);
+            Pump();
+            return result;
+        }
+
+        public static int Cmd(int axis)
+        {
+            int pos = 0;
+            CDevice.GetInstance().snetapi.GetCommandPosition(axis, ref pos);
+            return pos;
         }
 
         public static T Find<T>(Control parent, string name) where T : Control
