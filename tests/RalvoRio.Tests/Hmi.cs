@@ -42,7 +42,12 @@ namespace RalvoRio.Tests
                 if (form.GetType().Name != "MessageBoxForm") continue;
                 var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 lock (Dialogs) Dialogs.Add(form.Text + ": " + text?.GetValue(form));
-                form.Close();
+                // a question is answered yes, anything else closed
+                Button yes = null;
+                foreach (Control control in form.Controls)
+                    if (control is Button && control.Text.Replace("&", "") == "Yes") yes = (Button)control;
+                if (yes != null) yes.PerformClick();
+                else form.Close();
             }
         }
 
