@@ -35,10 +35,26 @@ namespace RalvoRio.Tests
             Main.Close();
         }
 
+        // the file the next open / save file dialog takes
+        public static string NextFile;
+
         static void CloseDialogs()
         {
             foreach (Form form in new System.Collections.ArrayList(Application.OpenForms))
             {
+                if (form.GetType().Name == "DialogForm")
+                {
+                    Button accept = null;
+                    foreach (Control control in form.Controls)
+                    {
+                        if (control is ComboBox && NextFile != null) control.Text = NextFile;
+                        if (control is Button && (control.Text == "Open" || control.Text == "Save")) accept = (Button)control;
+                    }
+                    if (NextFile != null && accept != null) accept.PerformClick();
+                    else form.Close();
+                    NextFile = null;
+                    continue;
+                }
                 if (form.GetType().Name != "MessageBoxForm") continue;
                 var text = form.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                 lock (Dialogs) Dialogs.Add(form.Text + ": " + text?.GetValue(form));
@@ -74,7 +90,10 @@ namespace RalvoRio.Tests
 
         public static void Click(Control parent, string name)
         {
-            Find<Button>(parent, name).PerformClick();
+            Button button = Find<Button>(parent, name);
+            for (Control c = button; c.Parent != null; c = c.Parent)   // a button on a tab is clicked on its tab
+                if (c is TabPage) ((TabControl)c.Parent).SelectedTab = (TabPage)c;
+            button.PerformClick();
             Pump();
         }
 
