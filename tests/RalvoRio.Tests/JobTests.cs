@@ -1,0 +1,91 @@
+using System.IO;
+using System.Windows.Forms;
+using Xunit;
+
+namespace RalvoRio.Tests
+{
+    [Collection("hmi")]
+    public class JobTests
+    {
+        readonly Hmi hmi;
+
+        public JobTests(Hmi hmi)
+        {
+            this.hmi = hmi;
+        }
+
+        static string Move(int axis, int position)
+        {
+            return string.Format("<Command>MoveSCurve</Command><Axis{0}><Velocity>20000</Velocity><Acceleration>100</Acceleration>" +
+                "<Deceleration>100</Deceleration><Position>{1}</Position></Axis{0}>", axis, position);
+        }
+
+        static string JobFile(int loopCount)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "test" + loopCount + ".job");
+            File.WriteAllText(path, "<TellaNiaJob>" +
+                "<Step1>" + Move(0, 500) + "</Step1>" +
+                "<Step2><Command>Wait</Command><DelayTime>50</DelayTime></Step2>" +
+                "<Step3>" + Move(0, 0) + "</Step3>" +
+                "<Step4><Command>Loop</Command><GoToStepNumber>1</GoToStepNumber><LoopCount>" + loopCount + "</LoopCount></Step4>" +
+                "<Step5>" + Move(1, 300) + "</Step5>" +
+                "</TellaNiaJob>");
+            return path;
+        }
+
+        Form OpenJob(int loopCount)
+        {
+            Form form = hmi.Open<Form>("Form_Job");
+            Hmi.NextFile = JobFile(loopCount);
+            Hmi.Click(form, "bnJobOpenFile");
+            Assert.Equal(5, Hmi.Find<DataGridView>(form, "gridJobStep").Rows.Count);
+            return form;
+        }
+
+        [Fact] // H9: moves, a wait and a counted Loop run to the job's end, each step highlighted as it runs
+        public void JobWithCountedLoopRunsToItsEnd()
+        {
+            CDevice.GetInstance().snetapi.MoveSingleEx(1, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 0);
+            Form form = OpenJob(2);
+            try
+            {
+                DataGridView grid = Hmi.Find<DataGridView>(form, "gridJobStep");
+                bool lastStepHighlighted = false;
+                Hmi.Click(form, "bnJobStart");
+                Hmi.WaitFor(() => !Hmi.Find<Button>(form, "bnJobStart").Enabled);
+                Hmi.WaitFor(() =>
+                {
+                    lastStepHighlighted |= grid.Rows[4].DefaultCellStyle.BackColor == System.Drawing.Color.LightYellow;
+                    return Hmi.Find<Button>(form, "bnJobStart").Enabled;
+                }, 20000);
+                Assert.True(lastStepHighlighted);
+                Assert.Equal(300, Hmi.Cmd(1));
+                Assert.Equal(0, Hmi.Cmd(0));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact] // H9: a job that loops for ever ends on stop
+        public void EndlessJobStops()
+        {
+            CDevice.GetInstance().snetapi.MoveSingleEx(1, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 0);
+            Form form = OpenJob(0);
+            try
+            {
+                Hmi.Click(form, "bnJobStart");
+                Hmi.Pump(500);
+                Assert.False(Hmi.Find<Button>(form, "bnJobStart").Enabled);
+                Hmi.Click(form, "bnJobStop");
+                Hmi.WaitFor(() => Hmi.Find<Button>(form, "bnJobStart").Enabled, 5000);
+                Assert.NotEqual(300, Hmi.Cmd(1));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+    }
+}
