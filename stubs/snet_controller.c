@@ -73,7 +73,7 @@ typedef struct { int count, axes[4], vel, dwell; double targets[4]; } conti_step
 
 typedef struct {
     int enable, encoder_axis, port, point;
-    int run, set_count, count, state;
+    int run, set_count, count, state;   /* status state: 0 off, 1 enabled, 2 capturing, 3 done */
     long long next;
     int rising[1024], falling[1024];
 } capture_t;
@@ -255,7 +255,7 @@ static void tick_capture(net_t *n, capture_t *c, int axis, long long t)
     c->rising[c->count] = (int)lround(n->ax[axis].act);
     c->falling[c->count] = (int)lround(n->ax[axis].act);
     c->count++;
-    c->state = c->count >= c->set_count ? 3 : 2;
+    if (c->count >= c->set_count) c->state = 3;
 }
 
 static void conti_run_step(net_t *n, long long t)
@@ -884,12 +884,12 @@ API eSnetEcatGetIoNodeInputPointEx(int net, int node, int ch, int bit, int *on)
 static int start_capture(capture_t *c, int run, int set_count, int axis)
 {
     if (set_count < 0 || set_count > 1024) return InvalidArgument;
-    c->run = run; c->set_count = set_count; c->count = 0; c->state = run ? 1 : 0; c->next = 0;
+    c->run = run; c->set_count = set_count; c->count = 0; c->state = 2; c->next = 0;
     if (axis >= 0) c->encoder_axis = axis;
     return Success;
 }
 static void capture_status(capture_t *c, int *state, int *set, int *rising, int *falling)
-{ *state = c->state; *set = c->set_count; *rising = c->count; *falling = c->count; }
+{ *state = c->run ? c->state : c->enable ? 1 : 0; *set = c->set_count; *rising = c->count; *falling = c->count; }
 static int capture_position(capture_t *c, int index, int *rising, int *falling)
 {
     if (index < 0 || index >= c->count) return InvalidArgument;
@@ -909,11 +909,11 @@ API eSnetStartCapture(int net, int ch, int operate, int set_count) { BEGIN; CH(c
 API eSnetGetCaptureStatus(int net, int ch, int *state, int *set, int *rising, int *falling)
 { BEGIN; CH(ch); capture_status(&n->cap[ch], state, set, rising, falling); END(Success); }
 API eSnetGetCapturePosition(int net, int ch, int index, int *rising, int *falling) { BEGIN; CH(ch); END(capture_position(&n->cap[ch], index, rising, falling)); }
-API eSnetStartFieldbusCapture(int net, int axis, int enable, int set_count) { BEGIN; AXIS(axis); END(start_capture(&n->fcap[axis], enable, set_count, axis)); }
+API eSnetStartFieldbusCapture(int net, int axis, int enable, int set_count) { BEGIN; AXIS(axis); n->fcap[axis].enable = enable; END(start_capture(&n->fcap[axis], enable, set_count, axis)); }
 API eSnetGetFieldbusCaptureStatus(int net, int axis, int *enable, int *set, int *rising, int *falling)
 { BEGIN; AXIS(axis); capture_status(&n->fcap[axis], enable, set, rising, falling); END(Success); }
 API eSnetGetFieldbusCapturePosition(int net, int axis, int index, int *rising, int *falling) { BEGIN; AXIS(axis); END(capture_position(&n->fcap[axis], index, rising, falling)); }
-API eSnetRtexStartCapture(int net, int axis, int enable, int set_count) { BEGIN; AXIS(axis); END(start_capture(&n->rcap[axis], enable, set_count, axis)); }
+API eSnetRtexStartCapture(int net, int axis, int enable, int set_count) { BEGIN; AXIS(axis); n->rcap[axis].enable = enable; END(start_capture(&n->rcap[axis], enable, set_count, axis)); }
 API eSnetRtexGetCaptureStatus(int net, int axis, int *enable, int *set, int *rising, int *falling)
 { BEGIN; AXIS(axis); capture_status(&n->rcap[axis], enable, set, rising, falling); END(Success); }
 API eSnetRtexGetCapturePosition(int net, int axis, int index, int *rising, int *falling) { BEGIN; AXIS(axis); END(capture_position(&n->rcap[axis], index, rising, falling)); }
