@@ -46,7 +46,7 @@ namespace RalvoRio.Tests
             }
         }
 
-        [Fact] // H6: upload, an edit, an invalid edit rejected, download
+        [Fact] // H6: upload, an edit, an invalid edit rejected, download, save to and open from a file
         public void CommonParametersRoundTripAndRejectInvalid()
         {
             CDevice device = CDevice.GetInstance();
@@ -73,6 +73,14 @@ namespace RalvoRio.Tests
                 Assert.Equal(9, value[0]);
                 device.snetapi.ReadCommonParameter(3, value, 1);
                 Assert.Equal(7, value[0]);
+
+                string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "common_test.csv");
+                Hmi.NextFile = file;
+                Hmi.Click(form, "button2");
+                System.IO.File.WriteAllText(file, System.IO.File.ReadAllText(file).Replace("IP Address 3,9", "IP Address 3,5"));
+                Hmi.NextFile = file;
+                Hmi.Click(form, "button1");
+                Assert.Equal("5", grid.Rows[2].Cells[2].Value.ToString());
             }
             finally
             {

@@ -232,7 +232,7 @@ namespace RalvoRio
 
         internal Queue<StLog>   queLog = new Queue<StLog>();
         internal Queue<StLog>   queLogForm = new Queue<StLog>();
-        internal Queue<StCmd>   queCmd = new Queue<StCmd>();
+        internal StCmdQueue     queCmd = new StCmdQueue();
 
         internal List<CAxis>    listAxis        = new List<CAxis>();
         internal List<CAxis>    listSwAxis      = new List<CAxis>();
@@ -264,6 +264,13 @@ namespace RalvoRio
         public int nSet7;
         public int nSet8;
         public int nSet9;
+    }
+
+    // filled by the UI thread, emptied by CDrvAction on CBgWorker's thread
+    public class StCmdQueue : Queue<StCmd>
+    {
+        public new void Enqueue(StCmd cmd) { lock (this) base.Enqueue(cmd); }
+        public new void Clear() { lock (this) base.Clear(); }
     }
 
     public class StRemoteIo
