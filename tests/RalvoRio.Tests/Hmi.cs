@@ -50,7 +50,7 @@ namespace RalvoRio.Tests
                         if (control is ComboBox && NextFile != null) control.Text = NextFile;
                         if (control is Button && (control.Text == "Open" || control.Text == "Save")) accept = (Button)control;
                     }
-                    if (NextFile != null && accept != null) accept.PerformClick();
+                    if (NextFile != null && accept != null) form.BeginInvoke((Action)accept.PerformClick);   // after this tick: it may open a dialog of its own
                     else form.Close();
                     NextFile = null;
                     continue;
@@ -62,7 +62,7 @@ namespace RalvoRio.Tests
                 Button yes = null;
                 foreach (Control control in form.Controls)
                     if (control is Button && control.Text.Replace("&", "") == "Yes") yes = (Button)control;
-                if (yes != null) yes.PerformClick();
+                if (yes != null) form.BeginInvoke((Action)yes.PerformClick);
                 else form.Close();
             }
         }
@@ -119,7 +119,7 @@ namespace RalvoRio.Tests
             DateTime end = DateTime.Now.AddMilliseconds(ms);
             while (!done())
             {
-                Assert.True(DateTime.Now < end, "timed out");
+                Assert.True(DateTime.Now < end, "timed out; dialogs: " + string.Join(" | ", Dialogs));
                 Pump(10);
             }
         }

@@ -75,6 +75,7 @@ namespace RalvoRio.Tests
                 Assert.Equal(7, value[0]);
 
                 string file = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "common_test.csv");
+                System.IO.File.Delete(file);
                 Hmi.NextFile = file;
                 Hmi.Click(form, "button2");
                 System.IO.File.WriteAllText(file, System.IO.File.ReadAllText(file).Replace("IP Address 3,9", "IP Address 3,5"));

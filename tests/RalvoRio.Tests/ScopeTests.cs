@@ -36,9 +36,8 @@ namespace RalvoRio.Tests
                 Hmi.WaitFor(() =>
                 {
                     if (steps.LastOrDefault() != lbStep.Text) steps.Add(lbStep.Text);
-                    return steps.Contains("draw scope") && lbStep.Text == "none";
-                }, 30000);
-                Assert.True(steps.IndexOf("sampling") < steps.IndexOf("draw scope"));
+                    return steps.Contains("sampling") && lbStep.Text == "none" && File.Exists("scope/temp_scope.html");
+                }, 30000);   // get data, make data and draw can each pass within one refresh of the step label
 
                 string[] rows = File.ReadAllLines("scope/temp_scope.csv");
                 Assert.StartsWith("time,pos_cmd,pos_act", rows[0]);
