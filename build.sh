@@ -29,6 +29,6 @@ RUNNER=$(ls -d ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48)
 for t in DravoRio RalvoRio; do
     out=tests/$t.Tests/bin/$CONF/net48
     cp "$RUNNER"/* "$out"/
-    (cd "$out" && MONO_IOMAP=all xvfb-run -a mono xunit.console.exe $t.Tests.dll -parallel none -noshadow) || rc=1
+    (cd "$out" && MONO_IOMAP=all timeout 1200 xvfb-run -a mono xunit.console.exe $t.Tests.dll -parallel none -noshadow) || rc=1
 done
 exit ${rc:-0}
