@@ -56,7 +56,7 @@ namespace RalvoRio
             this.Controls.Add(this.lbPos);
             this.Name = "Form_GraphRough";
             this.Text = string.Format("graph rough: axis_{0}", nDispAx);
-            this.FormClosed += new FormClosedEventHandler(this.Form_GraphRough_FormClosed);
+            this.Disposed += new EventHandler(this.Form_GraphRough_Disposed);
         }
 
         private void timer1_Tick(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace RalvoRio
             g.DrawLines(pen, points);
         }
 
-        private void Form_GraphRough_FormClosed(object sender, FormClosedEventArgs e)
+        private void Form_GraphRough_Disposed(object sender, EventArgs e)
         {
             timer1.Stop();
         }

@@ -47,7 +47,8 @@ namespace RalvoRio
             this.Controls.Add(this.tabControl1);
             this.Name = "Form_Io";
             this.Text = "IO";
-            this.FormClosed += new FormClosedEventHandler(this.Form_Io_FormClosed);
+            this.Load += new EventHandler(this.Form_Io_Load);
+            this.Disposed += new EventHandler(this.Form_Io_Disposed);
         }
 
         internal static DataGridView NewGrid(string strName)
@@ -141,7 +142,14 @@ namespace RalvoRio
             RefreshIo();
         }
 
-        private void Form_Io_FormClosed(object sender, FormClosedEventArgs e)
+        // closes with the form that opened it (Form_Qc), as owned forms do on Windows
+        private void Form_Io_Load(object sender, EventArgs e)
+        {
+            if (Owner != null)
+                Owner.FormClosed += (s, ev) => Close();
+        }
+
+        private void Form_Io_Disposed(object sender, EventArgs e)
         {
             timer1.Stop();
         }

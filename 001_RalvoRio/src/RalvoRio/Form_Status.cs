@@ -50,7 +50,8 @@ namespace RalvoRio
             this.Controls.Add(this.tabControl1);
             this.Name = "Form_Status";
             this.Text = "Status";
-            this.FormClosed += new FormClosedEventHandler(this.Form_Status_FormClosed);
+            this.Load += new EventHandler(this.Form_Status_Load);
+            this.Disposed += new EventHandler(this.Form_Status_Disposed);
         }
 
         private void RefreshStatus()
@@ -85,7 +86,14 @@ namespace RalvoRio
             RefreshStatus();
         }
 
-        private void Form_Status_FormClosed(object sender, FormClosedEventArgs e)
+        // closes with the form that opened it (Form_Qc), as owned forms do on Windows
+        private void Form_Status_Load(object sender, EventArgs e)
+        {
+            if (Owner != null)
+                Owner.FormClosed += (s, ev) => Close();
+        }
+
+        private void Form_Status_Disposed(object sender, EventArgs e)
         {
             timer1.Stop();
         }
