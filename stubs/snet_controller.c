@@ -55,11 +55,11 @@ typedef void (*InterruptEventHandler)(int table_index);
 typedef struct {
     int servo, alarm, relative, loopback;
     double cmd, act;          /* command and actual position */
-    int home_position;
     /* motion: 0 none, 1 to target, 2 velocity (until a stop) */
     int mode, dir;
     double target, vel;
     int last_event;           /* 1 motion done, 3 slow stop, 4 emergency stop (InterruptEventAxisType) */
+    int stopped;              /* a stop ended a motion since the last tick */
     /* homing */
     int homing, home_rate, home_done, home_event, home_steps;
     double home_from; long long home_t0;
@@ -176,6 +176,7 @@ static int moving(axis_t *x) { return x->mode != 0 || x->homing || x->repeat; }
 
 static void stop_axis(axis_t *x, int event)
 {
+    x->stopped |= moving(x);
     x->mode = 0; x->homing = 0; x->repeat = 0;
     x->last_event = event;
 }
@@ -269,7 +270,8 @@ static void tick_net(net_t *n, long long t, double dt, int *fire, int *fire_coun
 {
     for (int a = 0; a < AXES; a++) {
         axis_t *x = &n->ax[a];
-        int was_moving = moving(x);
+        int was_moving = moving(x), stopped = x->stopped;
+        x->stopped = 0;
         advance(x, dt);
         if (x->homing) {
             int rate = (int)((t - x->home_t0) / 10);   /* one second from start to home */
@@ -295,7 +297,7 @@ static void tick_net(net_t *n, long long t, double dt, int *fire, int *fire_coun
                 }
             }
         }
-        if (was_moving && !moving(x)) {
+        if (stopped || (was_moving && !moving(x))) {
             for (int i = 0; i < TABLES; i++)
                 if (n->ie_enable && n->ie_table_enable[i] && n->ie_info[i].axis_index == a &&
                     n->ie_info[i].axis_type == x->last_event) {
@@ -464,7 +466,7 @@ API eSnetGetActualPosition(int net, int axis, int *pos) { BEGIN; AXIS(axis); *po
 API eSnetSetCommandPosition(int net, int axis, int pos) { BEGIN; AXIS(axis); n->ax[axis].cmd = pos; END(Success); }
 API eSnetSetActualPosition(int net, int axis, int pos) { BEGIN; AXIS(axis); n->ax[axis].act = pos; END(Success); }
 API eSnetGetTargetPosition(int net, int axis, int *pos) { BEGIN; AXIS(axis); *pos = (int)lround(n->ax[axis].mode == 1 ? n->ax[axis].target : n->ax[axis].cmd); END(Success); }
-API eSnetSetHomePosition(int net, int axis, int pos) { BEGIN; AXIS(axis); n->ax[axis].home_position = pos; END(Success); }
+API eSnetSetHomePosition(int net, int axis, int pos) { BEGIN; AXIS(axis); n->ax[axis].cmd = n->ax[axis].act = pos; END(Success); }
 API eSnetGetPosition(int net, int count, int *cmd, int *act)
 {
     BEGIN;
@@ -884,7 +886,8 @@ API eSnetEcatGetIoNodeInputPointEx(int net, int node, int ch, int bit, int *on)
 static int start_capture(capture_t *c, int run, int set_count, int axis)
 {
     if (set_count < 0 || set_count > 1024) return InvalidArgument;
-    c->run = run; c->set_count = set_count; c->count = 0; c->state = 2; c->next = 0;
+    c->run = run; c->set_count = set_count; c->state = 2; c->next = 0;
+    if (run) c->count = 0;   /* a stop keeps what was captured */
     if (axis >= 0) c->encoder_axis = axis;
     return Success;
 }

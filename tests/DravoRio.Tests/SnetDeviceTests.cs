@@ -253,7 +253,8 @@ namespace DravoRio.Tests
             int state = 0, set = 0, rising = 0, falling = 0;
             WaitFor(() => { dev.GetCaptureStatus(1, ref state, ref set, ref rising, ref falling); return state == 3; });
             Assert.Equal(2, rising);
-            dev.GetCapturePosition(1, 1, ref rising, ref falling);
+            Assert.Equal(0, dev.StartCapture(1, false, 2));   // a stop keeps what was captured
+            Assert.Equal(0, dev.GetCapturePosition(1, 1, ref rising, ref falling));
             Assert.Equal(1234, rising);
         }
 
@@ -274,7 +275,7 @@ namespace DravoRio.Tests
         }
 
         [Fact] // L13
-        public void InterruptEventFiresOnMotionDone()
+        public void InterruptEventFiresOnMotionDoneAndSlowStop()
         {
             var dev = Connected(53);
             int fired = -1;
@@ -286,6 +287,10 @@ namespace DravoRio.Tests
             dev.MoveSingleEx(6, eSnetMoveType.Scurve, 10000, 1, 1, 1, 500);
             Assert.Equal(0, dev.WaitInterruptEvent(3, 3000));
             WaitFor(() => fired == 3);
+            dev.SetInterruptEventTable(4, true, new InterruptEventTableInfo { axis_index = 6, axis_type = (int)InterruptEventAxisType.SlowStop });
+            dev.MoveSingleEx(6, eSnetMoveType.Scurve, 10, 1, 1, 1, 100000);
+            dev.SlowStop(6, 100);
+            Assert.Equal(0, dev.WaitInterruptEvent(4, 3000));
         }
 
         [Fact] // L14, L15, L16

@@ -24,7 +24,7 @@ namespace RalvoRio.Tests
             Hmi.Call(form, handler, null, new DataGridViewCellMouseEventArgs(Col, row, 1, 1, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0)));
         }
 
-        [Fact] // H8: point move seen moving in CAxis, then at its target; stop; servo toggle; repeat
+        [Fact] // H8: point move seen moving in CAxis, then at its target; stop; set zero; servo toggle; repeat
         public void PointMoveStopServoAndRepeat()
         {
             CAxis axis = CDevice.GetInstance().listSwAxis[3];
@@ -42,6 +42,8 @@ namespace RalvoRio.Tests
                 Cell(form, 8);
                 Hmi.WaitFor(() => !axis.stStatus.bMoving);
                 Assert.InRange(axis.nCmdPos, 1, 1999);
+                Cell(form, 9);   // set zero position: the axis is at 0 where it stands
+                Hmi.WaitFor(() => axis.nCmdPos == 0 && axis.nActualPos == 0);
 
                 bool bServo = axis.stStatus.bSvOn;
                 Cell(form, 11);

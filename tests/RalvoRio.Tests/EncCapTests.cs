@@ -36,23 +36,25 @@ namespace RalvoRio.Tests
             }
         }
 
-        [Fact] // H10: capture configured, started, done, and the captured positions read
+        [Fact] // H10: capture configured on a used axis, started, done, stopped, and the captured positions read
         public void CaptureReadsTheEncoderPositions()
         {
             CDevice device = CDevice.GetInstance();
-            device.snetapi.MoveSingleEx(0, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 700);
-            Hmi.WaitFor(() => Hmi.Cmd(0) == 700);
+            device.snetapi.MoveSingleEx(5, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 700);
+            Hmi.WaitFor(() => Hmi.Cmd(5) == 700);
             Form form = hmi.Open<Form>("Form_EncCap");
             try
             {
                 Hmi.Find<TextBox>(form, "tbSetCount").Text = "2";
+                Hmi.Find<ComboBox>(form, "cbEncoderAx").SelectedIndex = 3;   // axis_5
                 Hmi.Click(form, "btnSetConfig");
                 Hmi.Click(form, "btnGetConfig");
-                Assert.Equal("axis_0", Hmi.Find<Label>(form, "lbEncoderAx").Text);
+                Assert.Equal("axis_5", Hmi.Find<Label>(form, "lbEncoderAx").Text);
                 Hmi.Pump(200);
                 Hmi.Click(form, "btnStart");
                 Hmi.WaitFor(() => Hmi.Find<Label>(form, "lbState").Text == "3");
                 Assert.Equal("2", Hmi.Find<Label>(form, "lbRising").Text);
+                Hmi.Click(form, "btnStop");
                 Hmi.Pump(200);
                 Hmi.Click(form, "btnRead");
                 DataGridView grid = Hmi.Find<DataGridView>(form, "gridCapture");

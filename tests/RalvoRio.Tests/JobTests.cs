@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,12 +34,12 @@ namespace RalvoRio.Tests
             return path;
         }
 
-        Form OpenJob(int loopCount)
+        Form OpenJob(string path, int steps)
         {
             Form form = hmi.Open<Form>("Form_Job");
-            Hmi.NextFile = JobFile(loopCount);
+            Hmi.NextFile = path;
             Hmi.Click(form, "bnJobOpenFile");
-            Assert.Equal(5, Hmi.Find<DataGridView>(form, "gridJobStep").Rows.Count);
+            Assert.Equal(steps, Hmi.Find<DataGridView>(form, "gridJobStep").Rows.Count);
             return form;
         }
 
@@ -46,7 +47,7 @@ namespace RalvoRio.Tests
         public void JobWithCountedLoopRunsToItsEnd()
         {
             CDevice.GetInstance().snetapi.MoveSingleEx(1, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 0);
-            Form form = OpenJob(2);
+            Form form = OpenJob(JobFile(2), 5);
             try
             {
                 DataGridView grid = Hmi.Find<DataGridView>(form, "gridJobStep");
@@ -72,7 +73,7 @@ namespace RalvoRio.Tests
         public void EndlessJobStops()
         {
             CDevice.GetInstance().snetapi.MoveSingleEx(1, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 0);
-            Form form = OpenJob(0);
+            Form form = OpenJob(JobFile(0), 5);
             try
             {
                 Hmi.Click(form, "bnJobStart");
@@ -81,6 +82,25 @@ namespace RalvoRio.Tests
                 Hmi.Click(form, "bnJobStop");
                 Hmi.WaitFor(() => Hmi.Find<Button>(form, "bnJobStart").Enabled, 5000);
                 Assert.NotEqual(300, Hmi.Cmd(1));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact] // H9: a move the controller refuses (velocity 0) shows its log line, and the job runs to its end
+        public void RefusedMoveIsLogged()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "refused.job");
+            File.WriteAllText(path, "<TellaNiaJob><Step1>" + Move(2, 400).Replace("<Velocity>20000<", "<Velocity>0<") + "</Step1></TellaNiaJob>");
+            Form form = OpenJob(path, 1);
+            try
+            {
+                ListBox log = Hmi.Find<ListBox>(hmi.Main, "listLog");
+                Hmi.Click(form, "bnJobStart");
+                Hmi.WaitFor(() => log.Items.Cast<string>().Any(line => line.Contains("Failed to call eSnetMoveAxisPast")));
+                Hmi.WaitFor(() => Hmi.Find<Button>(form, "bnJobStart").Enabled);
             }
             finally
             {

@@ -97,6 +97,8 @@ namespace RalvoRio.Tests
                 Form status = Application.OpenForms["Form_Status"];
                 DataGridView grid = Hmi.Find<DataGridView>(status, "gridStatus");
                 Hmi.WaitFor(() => (string)grid.Rows[0].Cells[1].Value == "100", 15000);    // axis_0 at its position_1
+                Hmi.WaitFor(() => (string)grid.Rows[0].Cells[1].Value == "0", 15000);      // each axis checked at its own target (axis index 3 goes to 2000), and back
+                Assert.DoesNotContain(Hmi.Dialogs, d => d.StartsWith("POSITION FAIL"));
                 Hmi.Click(form, "button10");
                 Assert.Contains(Hmi.Dialogs, d => d.StartsWith("STOP"));
                 Hmi.Pump(2000);

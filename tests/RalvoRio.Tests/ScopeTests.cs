@@ -17,7 +17,7 @@ namespace RalvoRio.Tests
             this.hmi = hmi;
         }
 
-        [Fact] // H13: sampling during a move, get data, make data (the CSV), draw (the plot program's HTML)
+        [Fact] // H13: sampling a used axis during its move, get data, make data (the CSV), draw (the plot program's HTML)
         public void ScopeSamplesAMoveToCsvAndPlot()
         {
             CDevice device = CDevice.GetInstance();
@@ -27,9 +27,10 @@ namespace RalvoRio.Tests
             try
             {
                 Hmi.Find<TabControl>(form, "tabControl1").SelectedIndex = 0;
-                int start = Hmi.Cmd(0);
+                Hmi.Find<ComboBox>(form, "cbAxis").SelectedIndex = 3;   // Axis_5
+                int start = Hmi.Cmd(5);
                 Hmi.Click(form, "btnStart");
-                device.snetapi.MoveSingleEx(0, SnetDevice.eSnetMoveType.Scurve, 2000, 100, 100, 66, start + 1000);
+                device.snetapi.MoveSingleEx(5, SnetDevice.eSnetMoveType.Scurve, 2000, 100, 100, 66, start + 1000);
 
                 var steps = new List<string>();
                 Label lbStep = Hmi.Find<Label>(form, "lbStep");

@@ -329,7 +329,7 @@ namespace RalvoRio
             int on = 1;
 
             m_nSetChannel = cbSetChannel.SelectedIndex;
-            m_nEncoderAxis = cbEncoderAx.SelectedIndex;
+            m_nEncoderAxis = dev.listSwAxis[cbEncoderAx.SelectedIndex].nHwId;
 
             int cPort =  cbCapturePort.SelectedIndex;
             int cPoint = cbCapturePoint.SelectedIndex;

@@ -697,7 +697,7 @@ namespace RalvoRio
                             move_component.decel = axis.dec;
                             move_component.velocity = axis.feed;
                             move_component.position = axis.pos0;
-                            ((SnetDevice)device.snetapi).MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, move_component);
+                            error = ((SnetDevice)device.snetapi).MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, move_component);
                             if (error != 0)
                             {
                                 device.AddLog("Form_Job.ExecuteJobStep: Failed to call eSnetMoveAxisPast(error: " + error.ToString() + ")", true);

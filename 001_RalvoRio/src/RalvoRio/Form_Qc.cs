@@ -1365,7 +1365,7 @@ namespace RalvoRio
                                     {
                                         _arrived[axNo] = 1;
                                         dev.snetapi.GetActualPosition(axNo, ref _actPos);
-                                        if (Math.Abs(_actPos - _pos) > _offset)
+                                        if (Math.Abs(_actPos - ((moveCount % 2) == 0 ? dev.listSwAxis[axNo].nPos0 : dev.listSwAxis[axNo].nPos1)) > _offset)
                                         {
                                             MessageBox.Show(erTxt + "Actual Position Error After Moving",
                                             "POSITION FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);

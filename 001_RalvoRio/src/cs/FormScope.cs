@@ -161,7 +161,7 @@ namespace RalvoRio
             switch (device.nStepScope)
             {
                 case 1://sampling scope
-                    axisNo = cbAxis.SelectedIndex;
+                    axisNo = device.listSwAxis[cbAxis.SelectedIndex].nHwId;
                     ((SnetDevice)device.snetapi).GetMotionDone(axisNo, ref pbDone);
                     if (pbDone == true)
                     {
@@ -401,7 +401,7 @@ namespace RalvoRio
             CDevice device = CDevice.GetInstance();
 
 
-            m_nSelectAxis = cbAxis.SelectedIndex;
+            m_nSelectAxis = device.listSwAxis[cbAxis.SelectedIndex].nHwId;
             int nAcqCount = 1;
             m_nTimeScale = cbTimeScale.SelectedIndex + 1;
            
