@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 
 namespace DravoRio
@@ -769,12 +770,12 @@ namespace DravoRio
         [DllImport(SnetLibrary, CallingConvention = CallingConvention.Cdecl)]
         private static extern int eSnetSetInterpolTriggerConfig(int net, out int set_array);
 
-        // the native side holds the handler: keep it referenced so that it is not collected
-        private static InterruptEventHandler interruptEventHandler;
+        // the native side holds a handler per net: keep each referenced so that it is not collected
+        private static readonly Dictionary<int, InterruptEventHandler> interruptEventHandlers = new Dictionary<int, InterruptEventHandler>();
 
         private static int eSnetSetInterruptEventFunction(int net, InterruptEventHandler function)
         {
-            interruptEventHandler = function;
+            lock (interruptEventHandlers) interruptEventHandlers[net] = function;
             return eSnetSetInterruptEventFunctionNative(net, function);
         }
 

@@ -62,7 +62,7 @@ namespace DravoRio.Tests
             Assert.Equal((int)eSnetApiReturnCode.NotConnected, dev.GetOsVersion(ref version, ref id));
         }
 
-        [Fact] // L1: SnetCommunicator connects on its own thread
+        [Fact] // L1: SnetCommunicator connects on its own thread; a stop during the connect ends it
         public void CommunicatorStartsAndStops()
         {
             var com = new SnetCommunicator();
@@ -70,6 +70,14 @@ namespace DravoRio.Tests
             WaitFor(() => com.Connection == SnetCommunicator.ComStatus.Connected);
             com.StopCommunication();
             Assert.Equal(SnetCommunicator.ComStatus.Disconnected, com.Connection);
+
+            Assert.Equal(0, com.StartCommunication(41));
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            com.StopCommunication();
+            Assert.InRange(watch.ElapsedMilliseconds, 0, 2000);
+            Assert.Equal(SnetCommunicator.ComStatus.Disconnected, com.Connection);
+            int version = 0;
+            Assert.Equal((int)eSnetApiReturnCode.NotConnected, com.GetApiVersion(ref version));
         }
 
         [Fact] // error paths the wrappers rest on
@@ -274,13 +282,15 @@ namespace DravoRio.Tests
             Assert.Equal(30, para);
         }
 
-        [Fact] // L13
+        [Fact] // L13: each net keeps its own handler, while another net's is set
         public void InterruptEventFiresOnMotionDoneAndSlowStop()
         {
             var dev = Connected(53);
             int fired = -1;
-            SnetDevice.InterruptEventHandler handler = index => fired = index;
-            dev.SetInterruptEventFunction(handler);
+            dev.SetInterruptEventFunction(index => fired = index);
+            Connected(57).SetInterruptEventFunction(index => { });
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
             dev.SetInterruptEventTable(3, true, new InterruptEventTableInfo { axis_index = 6, axis_type = (int)InterruptEventAxisType.MotionDone });
             dev.EnableInterruptEvent(true);
             Assert.Equal((int)eSnetApiReturnCode.TimeOut, dev.WaitInterruptEvent(3, 50));

@@ -16,7 +16,8 @@ namespace DravoRio
         public ComStatus Connection { get; protected set; }
 
         protected Thread ComThread;
-        protected bool ComThreadLoopFlag;
+        protected volatile bool ComThreadLoopFlag;
+        private readonly object ComLock = new object();
 
 
         public SnetCommunicator()
@@ -30,15 +31,20 @@ namespace DravoRio
         public int StartCommunication(int netId)
         {
             int ret_val = 0;
-            if (Connection != ComStatus.Disconnected)
+            lock (ComLock)
             {
-                ret_val = 3;
-                return ret_val;
+                if (Connection != ComStatus.Disconnected)
+                {
+                    ret_val = 3;
+                    return ret_val;
+                }
+                Connection = ComStatus.Connecting;
             }
 
             // ここから通信状態にする
             ComThread = new Thread(CommunicationThread);
             ComThread.IsBackground = true;
+            ComThreadLoopFlag = true;
             ComThread.Start(netId);
 
             NetID = netId;
@@ -53,7 +59,13 @@ namespace DravoRio
             if (ComThread?.IsAlive ?? false)
             {
                 ComThread.Join(3000);
-                if (ComThread?.IsAlive ?? false) ComThread.Abort();
+                if (ComThread?.IsAlive ?? false)
+                {
+                    ComThread.Abort();
+                    ComThread.Join();
+                    Disconnect();
+                    Connection = ComStatus.Disconnected;
+                }
             }
         }
 
@@ -70,8 +82,6 @@ namespace DravoRio
                 Connection = ComStatus.Disconnected;
                 return;
             }
-
-            if (!ComThreadLoopFlag) ComThreadLoopFlag = true;
 
             // Connected
             Connection = ComStatus.Connected;

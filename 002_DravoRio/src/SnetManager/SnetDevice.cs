@@ -475,8 +475,8 @@ namespace DravoRio
             DrvErrorCheckDelayTimeOver = 2000001,
             PgvSensorBase = 200020,
             PgvSensorAddressError = 200021,
-            PgvSensorRxTimeOver = 200030,
-            PgvSensorRxCheckSumError = 200031,
+            PgvSensorRxTimeOver = 200022,
+            PgvSensorRxCheckSumError = 200023,
             SoftLandingMovePosBase = 200030,
             SoftLandingMovePosAxisNoError = 200031,
             SoftLandingMovePosInterpolationUse = 200032,
@@ -553,7 +553,7 @@ namespace DravoRio
             Trigger = 4,
             Capture = 8,
             MoveSingle = 16,
-            GantrySync = 18,
+            GantrySync = 32,
         };
 
         #endregion
