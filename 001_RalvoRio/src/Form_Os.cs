@@ -8,6 +8,7 @@ using System.IO;
 namespace RalvoRio {
     public class Form_Os : Form {
         private System.ComponentModel.IContainer components = null;
+        private int nJobTabIdx = 0;     // the tab whose download / verify the timers follow
 
         public Form_Os() {
             InitializeComponent();
@@ -61,7 +62,7 @@ namespace RalvoRio {
 
             //open file at previous path 
             CDevice cDevice = CDevice.GetInstance();
-            openFileDialog.InitialDirectory = cDevice.strSelectedOsFile;
+            openFileDialog.InitialDirectory = cDevice.strSelectedOsFile == "" ? "" : Path.GetDirectoryName(cDevice.strSelectedOsFile);
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
                 StreamReader sr = new StreamReader(openFileDialog.FileName);
@@ -96,6 +97,7 @@ namespace RalvoRio {
                 OpenOsFileSearchForm();
             } else {
                 cDevice.snetapi.SetDownloadProgressStepClear();
+                nJobTabIdx = 0;
                 progressBar1.Value = 0;
                 progressBar1.Refresh();
                 timer1.Start();
@@ -136,6 +138,7 @@ namespace RalvoRio {
             st.nCmdId = 31;
             cDevice.queCmd.Enqueue(st);
 
+            nJobTabIdx = 0;
             progressBar2.Value = 0;
             progressBar2.Refresh();
             timer2.Start();
@@ -160,7 +163,7 @@ namespace RalvoRio {
             int rate = 0;
             int value = 0;
             CDevice cDevice = CDevice.GetInstance();
-            if (tabControl1.SelectedIndex == 0) {
+            if (nJobTabIdx == 0) {
                 value = progressBar1.Value;
                 if (value < cDevice.rateDownOs.X - 5) rate = value + 5;
                 else rate = cDevice.rateDownOs.X;
@@ -177,7 +180,7 @@ namespace RalvoRio {
                     if (cDevice.rateDownOs.Y >= 12345) {
                         MessageBox.Show("This Form Close and Try Again", "DOWNLOAD FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-                    DoVerifyOs();
+                    else DoVerifyOs();
                 }
             } else {
                 value = progressBar3.Value;
@@ -196,14 +199,14 @@ namespace RalvoRio {
                     if (cDevice.rateDownFpga.Y >= 12345) {
                         MessageBox.Show("This Form Close and Try Again", "DOWNLOAD FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
-                    DoVerifyFpga();
+                    else DoVerifyFpga();
                 }
             }
         }
 
         private void timer2_Tick(object sender, EventArgs e) {
             CDevice cDevice = CDevice.GetInstance();
-            if (tabControl1.SelectedIndex == 0) {
+            if (nJobTabIdx == 0) {
                 int rate1 = 0;
                 int rate2 = 0;
 
@@ -265,7 +268,7 @@ namespace RalvoRio {
 
             //open file at previous path 
             CDevice cDevice = CDevice.GetInstance();
-            openFileDialog.InitialDirectory = cDevice.strSelectedFpgaFile;
+            openFileDialog.InitialDirectory = cDevice.strSelectedFpgaFile == "" ? "" : Path.GetDirectoryName(cDevice.strSelectedFpgaFile);
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
                 StreamReader sr = new StreamReader(openFileDialog.FileName);
@@ -300,6 +303,7 @@ namespace RalvoRio {
                 OpenFpgaFileSearchForm();
             } else {
                 cDevice.snetapi.SetDownloadProgressStepClear();
+                nJobTabIdx = 1;
                 progressBar3.Value = 0;
                 progressBar3.Refresh();
                 timer1.Start();
@@ -340,6 +344,7 @@ namespace RalvoRio {
             st.nCmdId = 33;
             cDevice.queCmd.Enqueue(st);
 
+            nJobTabIdx = 1;
             progressBar4.Value = 0;
             progressBar4.Refresh();
             timer2.Start();
@@ -368,12 +373,16 @@ namespace RalvoRio {
 
             while (flag < 100) {
                 cDevice.snetapi.GetOsDownloadProgressStep(ref rate1, ref rate2);
-                cDevice.rateDownOs.X = rate1;
                 cDevice.rateDownOs.Y = rate2;
+                cDevice.rateDownOs.X = rate1;
                 if (rate1 == 100) flag = 1000;
                 else Thread.Sleep(200);
 
-                if (cDevice.nConnect != 1) flag = 1000;
+                if (cDevice.nConnect != 1 && rate1 != 100) {
+                    flag = 1000;
+                    cDevice.rateDownOs.Y = 12345;   // a lost connection fails the download
+                    cDevice.rateDownOs.X = 100;
+                }
             }
         }
 
@@ -385,12 +394,16 @@ namespace RalvoRio {
 
             while (flag < 100) {
                 cDevice.snetapi.GetFpgaDownloadProgressStep(ref rate1, ref rate2);
-                cDevice.rateDownFpga.X = rate1;
                 cDevice.rateDownFpga.Y = rate2;
+                cDevice.rateDownFpga.X = rate1;
                 if (rate1 == 100) flag = 1000;
                 else Thread.Sleep(200);
 
-                if (cDevice.nConnect != 1) flag = 1000;
+                if (cDevice.nConnect != 1 && rate1 != 100) {
+                    flag = 1000;
+                    cDevice.rateDownFpga.Y = 12345;   // a lost connection fails the download
+                    cDevice.rateDownFpga.X = 100;
+                }
             }
         }
 

@@ -24,10 +24,12 @@ namespace RalvoRio
             string[] strFilters = { "All files(*.*)|*.*", "OS_File(*.bin)|*.bin|All files(*.*)|*.*", "FPGA_File(*.rbf)|*.rbf|All files(*.*)|*.*" };
             string[] strCurrent = { new CIni().ReadIniFile("QC", "orgResultFile"), device.strSelectedOsFile, device.strSelectedFpgaFile };
 
-            OpenFileDialog openFileDialog = new OpenFileDialog();
-            openFileDialog.Filter = strFilters[kind];
-            openFileDialog.InitialDirectory = strCurrent[kind];
-            if (openFileDialog.ShowDialog() == DialogResult.OK) return openFileDialog.FileName;
+            using (OpenFileDialog openFileDialog = new OpenFileDialog())
+            {
+                openFileDialog.Filter = strFilters[kind];
+                openFileDialog.InitialDirectory = strCurrent[kind] == "" ? "" : Path.GetDirectoryName(strCurrent[kind]);
+                if (openFileDialog.ShowDialog() == DialogResult.OK) return openFileDialog.FileName;
+            }
             return strCurrent[kind];
         }
     }
