@@ -69,7 +69,7 @@ namespace RalvoRio.Tests
             }
         }
 
-        [Fact] // H9: a job that loops for ever ends on stop
+        [Fact] // H9: a job that loops for ever ends on stop, its thread running to its end
         public void EndlessJobStops()
         {
             CDevice.GetInstance().snetapi.MoveSingleEx(1, DravoRio.SnetDevice.eSnetMoveType.Scurve, 20000, 1, 1, 1, 0);
@@ -79,9 +79,57 @@ namespace RalvoRio.Tests
                 Hmi.Click(form, "bnJobStart");
                 Hmi.Pump(500);
                 Assert.False(Hmi.Find<Button>(form, "bnJobStart").Enabled);
+                var thread = (System.Threading.Thread)form.GetType().GetField("threadJobStep", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
                 Hmi.Click(form, "bnJobStop");
+                Assert.Equal(System.Threading.ThreadState.Stopped, thread.ThreadState);
                 Hmi.WaitFor(() => Hmi.Find<Button>(form, "bnJobStart").Enabled, 5000);
                 Assert.NotEqual(300, Hmi.Cmd(1));
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        [Fact] // H9: step execute runs one step a continue; a move step without axes runs as an empty one
+        public void StepExecuteRunsOneStepAContinue()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "steps.job");
+            File.WriteAllText(path, "<TellaNiaJob><Step1><Command>MoveSCurve</Command></Step1>" +
+                "<Step2><Command>Wait</Command><DelayTime>10</DelayTime></Step2><Step3><Command>Wait</Command><DelayTime>10</DelayTime></Step3></TellaNiaJob>");
+            Form form = OpenJob(path, 3);
+            try
+            {
+                DataGridView grid = Hmi.Find<DataGridView>(form, "gridJobStep");
+                Hmi.Find<CheckBox>(form, "chkBxStepExecute").Checked = true;
+                Hmi.Click(form, "bnJobStart");
+                for (int step = 0; step < 3; step++)
+                {
+                    Hmi.WaitFor(() => grid.Rows[step].DefaultCellStyle.BackColor == System.Drawing.Color.LightYellow);
+                    Hmi.Pump(100);
+                    Assert.Equal(System.Drawing.Color.LightYellow, grid.Rows[step].DefaultCellStyle.BackColor);
+                    Hmi.Click(form, "bnJobStepContinue");
+                }
+                Hmi.WaitFor(() => Hmi.Find<Button>(form, "bnJobStart").Enabled);
+            }
+            finally
+            {
+                Hmi.Find<CheckBox>(form, "chkBxStepExecute").Checked = false;
+                form.Close();
+            }
+        }
+
+        [Fact] // H9: a job file with a value that is no number is refused with its error, and no job is kept
+        public void InvalidJobFileIsRefused()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "invalid.job");
+            File.WriteAllText(path, "<TellaNiaJob><Step1>" + Move(2, 400) + "</Step1><Step2>" + Move(2, 400).Replace("<Velocity>20000<", "<Velocity>fast<") + "</Step2></TellaNiaJob>");
+            Hmi.Dialogs.Clear();
+            Form form = OpenJob(path, 0);
+            try
+            {
+                Assert.Contains(Hmi.Dialogs, d => d.StartsWith("Error"));
+                Assert.Equal(Cursors.Default, form.Cursor);
             }
             finally
             {

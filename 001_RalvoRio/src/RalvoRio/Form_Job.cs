@@ -61,7 +61,7 @@ namespace RalvoRio
         {
             public int no;                      //Step 번호
             public int commandNo;       //Step 명령번호
-            public List<JobAxis> axis;          //축 Parameters
+            public List<JobAxis> axis = new List<JobAxis>();          //축 Parameters
             public int delayTime;       //시간지연 설정
             public JobLoop loopCondition;
         }
@@ -98,6 +98,7 @@ namespace RalvoRio
         private bool PauseJobStep { get; set; } = false;
         private bool StopJobStep { get; set; } = false;
         private bool ContinueJobStep { get; set; } = false;
+        private bool NextJobStep { get; set; } = false;
         private bool EndJobStep { get; set; } = true;
         private string strPathJob = Application.StartupPath + @"\Config\" + Assembly.GetExecutingAssembly().GetName().Name + @"\Job\";
 
@@ -624,6 +625,7 @@ namespace RalvoRio
             if (EndJobStep)
             {
                 ThreadStart ts = new ThreadStart(ExecuteJobStep);
+                EndJobStep = false;
                 threadJobStep = new Thread(ts);
                 threadJobStep.Start();
             }
@@ -639,6 +641,7 @@ namespace RalvoRio
 
             PauseJobStep = false;
             StopJobStep = false;
+            NextJobStep = false;
             EndJobStep = false;
 
             UpdateJobStartUI(true);
@@ -655,7 +658,7 @@ namespace RalvoRio
                     }
                     Thread.Sleep(10);
                 }
-                while (ContinueJobStep)
+                while (ContinueJobStep && !NextJobStep)
                 {
                     if (StopJobStep)
                     {
@@ -663,6 +666,7 @@ namespace RalvoRio
                     }
                     Thread.Sleep(10);
                 }
+                NextJobStep = false;
                 UpdateJobStepUI(stepIdx, "Step " + (stepIdx + 1).ToString() + "...", true, false, "");
                 if(StopJobStep)
                 {
@@ -782,6 +786,7 @@ namespace RalvoRio
                     {
                         break;
                     }
+                    Application.DoEvents();     // the job thread's calls into this thread
                     Thread.Sleep(1);
                 }
                 if( !EndJobStep )
@@ -872,7 +877,16 @@ namespace RalvoRio
 
                     string strFilePath = saveFile.FileName.Replace(saveFile.SafeFileName, "");
                     string strFileName = saveFile.SafeFileName;
-                    UpdateJobStepDataFromXml(strFilePath, strFileName);
+                    try
+                    {
+                        UpdateJobStepDataFromXml(strFilePath, strFileName);
+                    }
+                    catch (Exception ex)
+                    {
+                        jobStepList.Clear();
+                        gridJobStep.Rows.Clear();
+                        MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    }
                     SetJobFilePath2INI(strFilePath);
                     SetJobFileName2INI(strFileName);
                     toolStripLabelJobFilePath.Text = strFilePath + strFileName;
@@ -947,9 +961,7 @@ namespace RalvoRio
         {
             if (chkBxStepExecute.Checked)
             {
-                ContinueJobStep = false;//one step per a time...
-                Thread.Sleep(10);
-                ContinueJobStep = true;
+                NextJobStep = true;//one step per a time...
             }
         }
 
