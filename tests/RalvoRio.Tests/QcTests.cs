@@ -112,5 +112,53 @@ namespace RalvoRio.Tests
                 form.Close();
             }
         }
+
+        [Fact] // H14 step: a moving time that is no number is refused; the moving thread ends when the form closes
+        public void MovingStepRefusesABadTimeAndEndsWithTheForm()
+        {
+            Form form = OpenQc(0);
+            try
+            {
+                Hmi.Find<TextBox>(form, "textBox1").Text = "one";
+                Hmi.Click(form, "button9");
+                Assert.Contains(Hmi.Dialogs, d => d.StartsWith("MOVING TIME FAIL"));
+
+                Hmi.Find<TextBox>(form, "textBox1").Text = "1";
+                CDevice.GetInstance().snetapi.SetCommandPosition(0, 50);
+                Hmi.Click(form, "button9");
+                Hmi.WaitFor(() => Hmi.Cmd(0) == 100, 15000);
+            }
+            finally
+            {
+                form.Close();
+            }
+            for (int i = 0; i < 30; i++)
+            {
+                Hmi.Pump(100);
+                Assert.Equal(100, Hmi.Cmd(0));   // no more moves
+            }
+        }
+
+        [Fact] // H14 step: homing an EtherCAT device's 12 axes runs to its end
+        public void HomingTwelveEcatAxes()
+        {
+            CDevice device = CDevice.GetInstance();
+            device.nDeviceId = CDefines.snetEcat;
+            Form form = OpenQc(0);
+            try
+            {
+                Hmi.Find<ComboBox>(form, "cbCountAx").SelectedIndex = 4;
+                Assert.Equal(12, device.qcAxes);
+                device.snetapi.SetCommandPosition(11, 700);
+                Hmi.Call(form, "button11_Click", null, System.EventArgs.Empty);
+                Hmi.WaitFor(() => (int)Hmi.Call(form, "GetCurStep") == 0, 20000);
+                Assert.Equal(0, Hmi.Cmd(11));
+            }
+            finally
+            {
+                device.nDeviceId = 10;
+                form.Close();
+            }
+        }
     }
 }

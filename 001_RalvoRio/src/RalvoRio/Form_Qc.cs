@@ -57,6 +57,7 @@ namespace RalvoRio
         Stopwatch stopwatchQcForm = new Stopwatch();
         bool _bStartRemoteIo = false;
         bool _bStopQcTest = false;
+        int _movingMinutes = 0;
         int _countRemoteOkPrev = 0;
         int _countRemoteFailPrev = 0;
 
@@ -199,6 +200,7 @@ namespace RalvoRio
         {
             CDevice dev = CDevice.GetInstance();
             int netId = dev.nNetId;
+            _bStopQcTest = true;
             dev.snetapi.SlowStopAll(500);
 
             // if user io?
@@ -690,7 +692,7 @@ namespace RalvoRio
             checkBox3.Checked = false;
 
             // io form
-            if (dev.nStatusSelectTabIdx != eStSelectTab.axisIo)
+            if (dev.nIosSelectTabIdx != eIosSelectTab.axisIo)
             {
                 Form form1 = Application.OpenForms["Form_Io"];
                 if (form1 != null) form1.Close();
@@ -1271,7 +1273,9 @@ namespace RalvoRio
             }
 
             // 멈추면 test할 필요없이 return
-            if (!_bStopQcTest)
+            if (!Int32.TryParse(textBox1.Text, out _movingMinutes))
+                MessageBox.Show("Moving time is not a number", "MOVING TIME FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            else if (!_bStopQcTest)
             {
                 checkBox5.Text = "doing";
                 checkBox5.Checked = false;
@@ -1296,7 +1300,7 @@ namespace RalvoRio
             int _actPos = 0;
             int moveCount = 0;
             bool _stuck = false;
-            int[] _arrived = new int[8];
+            int[] _arrived = new int[32];
 
             int _axes = 4;
 
@@ -1322,7 +1326,7 @@ namespace RalvoRio
             Thread.Sleep(10);
 
             // wait
-            int minutes = Convert.ToInt32(textBox1.Text);
+            int minutes = _movingMinutes;
             _qcIni.WriteIniFile("QC", "movingTime", minutes.ToString());
 
             // Stopwatch to calculate qc time
@@ -1339,7 +1343,7 @@ namespace RalvoRio
                 else
                 {
                     // if time up, break;
-                    if (ts1.Minutes >= minutes) bForce = false; // end of routine
+                    if (ts1.TotalMinutes >= minutes) bForce = false; // end of routine
                     else
                     {
                         for (axNo = 0; axNo < _axes; axNo++)
@@ -1514,8 +1518,8 @@ namespace RalvoRio
             int axis = 0;
             int rate = 0;
             int seq = 0;
-            int[] searchTime = new int[8];
-            int[] origined = new int[8];
+            int[] searchTime = new int[32];
+            int[] origined = new int[32];
 
             bool _bFlag = false;
             int _axRdy = 0;
@@ -1546,7 +1550,7 @@ namespace RalvoRio
                         if (rate == 100)
                         {
                             dev.snetapi.GetHomingResult(axis, ref seq, ref searchTime[axis]);
-                            if (searchTime[axis] == 1)
+                            if (searchTime[axis] != 0)    // the homing event: 1 done, 300 and above an error
                             {
                                 origined[axis] = 1;
 
