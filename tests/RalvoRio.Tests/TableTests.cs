@@ -34,13 +34,18 @@ namespace RalvoRio.Tests
             }
         }
 
-        [Fact] // H12: the EtherCAT slaves with their addresses, and the AL state set from the form
+        [Fact] // H12: the EtherCAT slaves with their addresses, also when the form opened before the connect; the AL state set from the form
         public void EcatSlavesAndAlState()
         {
+            Hmi.Click(hmi.Main, "btnDisconnect");
             Form form = hmi.Open<Form>("Form_EcatStatus");
+            Hmi.Click(hmi.Main, "btnConnect");
             try
             {
                 DataGridView grid = Hmi.Find<DataGridView>(form, "gridECATStatus");
+                Hmi.Dialogs.Clear();
+                Hmi.Pump(500);
+                Assert.Empty(Hmi.Dialogs);
                 ComboBox cbStatus = Hmi.Find<ComboBox>(form, "cbStatus");
                 foreach (int index in new[] { 0, 1 })
                 {

@@ -77,6 +77,7 @@ namespace RalvoRio
             _snetDevice.EcatGetAlStatus(0, slaveCount, alStatus);
             _snetDevice.EcatGetAlStatusCode(0, slaveCount, alStatusCode);
 
+            while (gridECATStatus.Rows.Count < slaveCount) gridECATStatus.Rows.Add();   // slaves found after the form opened
             for (int i = 0; i < slaveCount; i++)
             {
                 try
