@@ -53,6 +53,34 @@ namespace RalvoRio.Tests
             }
         }
 
+        [Fact] // H13: draw without the plot program and save before any data report their errors, and the screen stays usable
+        public void DrawAndSaveFailuresAreReported()
+        {
+            CDevice device = CDevice.GetInstance();
+            string plot = Path.Combine(Application.StartupPath, "scope_plotly", "scope_plotly.exe");
+            File.Move(plot, plot + ".away");
+            File.Delete("scope/temp_scope.csv");
+            Hmi.Dialogs.Clear();
+            Form form = hmi.Open<Form>("Form_Scope");
+            try
+            {
+                Hmi.Find<TabControl>(form, "tabControl1").SelectedIndex = 0;
+                Hmi.Click(form, "btnDraw");
+                Hmi.WaitFor(() => Hmi.Dialogs.Any(d => d.Contains("python exe not found")));
+                Hmi.WaitFor(() => device.nStepScope == 0);
+
+                Hmi.NextFile = Path.Combine(Path.GetTempPath(), "scope_saved.csv");
+                Hmi.Click(form, "btnSaveFile");
+                Hmi.WaitFor(() => Hmi.Dialogs.Any(d => d.Contains("error")));
+            }
+            finally
+            {
+                File.Move(plot + ".away", plot);
+                Hmi.Dialogs.Clear();
+                form.Close();
+            }
+        }
+
         [Fact] // H13: the rough graph follows an axis moved from Form_Action
         public void RoughGraphFollowsAMove()
         {

@@ -209,7 +209,7 @@ namespace RalvoRio
             int nSamplingCount_ch2 = 0;
             int nSamplingCount_ch3 = 0;
             int nSamplingCount_ch4 = 0;
-            device.snetapi.GetMonitorMotionRunningStatus(ref nSamplingCount_ch1, ref nSamplingCount_ch2
+            nRet = device.snetapi.GetMonitorMotionRunningStatus(ref nSamplingCount_ch1, ref nSamplingCount_ch2
                 , ref nSamplingCount_ch3, ref nSamplingCount_ch4);
             device.CheckCommResult(81, nRet);
             lbSamplingNo.Text = nSamplingCount_ch1.ToString();
@@ -338,9 +338,9 @@ namespace RalvoRio
             }
             finally
             {
+                System.Windows.Forms.Cursor.Current = Cursors.Default;
+                device.nStepScope = 0;
             }
-            System.Windows.Forms.Cursor.Current = Cursors.Default;
-            device.nStepScope = 0;
         }
 
         private Task<string> RunPythonProcessAsync(string exePath)
@@ -358,12 +358,14 @@ namespace RalvoRio
 
                 using (Process process = Process.Start(psi))
                 {
+                    Task<string> stderrTask = process.StandardError.ReadToEndAsync();
                     string stdout = process.StandardOutput.ReadToEnd();
-                    string stderr = process.StandardError.ReadToEnd();
+                    string stderr = stderrTask.Result;
                     process.WaitForExit(); // 이제는 background thread에서 실행
 
                     if (!string.IsNullOrWhiteSpace(stderr))
                     {
+                        stdout += "\n" + stderr;
                     }
 
                     return stdout;
@@ -432,7 +434,14 @@ namespace RalvoRio
                 {
                     string sSaveFile = saveFile.FileName;
                     string sSrcFile = string.Format("scope/temp_scope.csv");
-                    File.Copy(sSrcFile, sSaveFile, true);                   
+                    try
+                    {
+                        File.Copy(sSrcFile, sSaveFile, true);
+                    }
+                    catch (System.Exception ex)
+                    {
+                        MessageBox.Show("error: " + ex.Message);
+                    }
                 }
             }
         }
