@@ -84,5 +84,26 @@ namespace RalvoRio.Tests
                 form.Close();
             }
         }
+
+        [Fact] // H8: a dwell that is no number is refused, the axis keeps its dwell and the screen goes on
+        public void DwellThatIsNoNumberIsRefused()
+        {
+            CAxis axis = CDevice.GetInstance().listSwAxis[3];
+            Form form = hmi.Open<Form>("Form_Action");
+            try
+            {
+                DataGridView grid = Hmi.Find<DataGridView>(form, "gridActionAxis");
+                grid.Rows[13].Cells[Col].Value = "800";
+                Assert.Equal(800, axis.nDwellTime);
+                grid.Rows[13].Cells[Col].Value = "long";
+                Hmi.Pump(300);
+                Assert.Equal("800", grid.Rows[13].Cells[Col].Value);
+                Assert.Equal(800, axis.nDwellTime);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
     }
 }

@@ -36,7 +36,7 @@ namespace RalvoRio.Tests
             }
         }
 
-        [Fact] // H10: capture configured on a used axis, started, done, stopped, and the captured positions read
+        [Fact] // H10: capture configured on a used axis, started, done, stopped, the captured positions read and saved
         public void CaptureReadsTheEncoderPositions()
         {
             CDevice device = CDevice.GetInstance();
@@ -56,9 +56,18 @@ namespace RalvoRio.Tests
                 Assert.Equal("2", Hmi.Find<Label>(form, "lbRising").Text);
                 Hmi.Click(form, "btnStop");
                 Hmi.Pump(200);
+                string csv = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "capture.csv");
+                System.IO.File.Delete(csv);
+                Hmi.NextFile = csv;
+                Hmi.Click(form, "btnSave");   // nothing read yet: the header alone
+                Assert.Single(System.IO.File.ReadAllLines(csv));
                 Hmi.Click(form, "btnRead");
                 DataGridView grid = Hmi.Find<DataGridView>(form, "gridCapture");
                 Assert.Equal("700", grid.Rows[1].Cells[1].Value.ToString());
+                System.IO.File.Delete(csv);
+                Hmi.NextFile = csv;
+                Hmi.Click(form, "btnSave");
+                Assert.StartsWith("1,700,", System.IO.File.ReadAllLines(csv)[2]);
             }
             finally
             {

@@ -38,6 +38,8 @@ namespace RalvoRio.Tests
                 Hmi.Dialogs.Clear();
                 Edit(form, grid, "pos_2", 2 + 3, "far");
                 Assert.Contains(Hmi.Dialogs, d => d.StartsWith("Invalid value."));
+                Assert.Equal(2000, axis.nPos1);
+                Assert.Equal("2000", new CIni().ReadIniFile("AXIS_5", "pos1"));
             }
             finally
             {

@@ -11,6 +11,9 @@ namespace RalvoRio
                 components.Dispose();
             }
             base.Dispose(disposing);
+            if (disposing)
+                foreach (System.Drawing.Image img in new[] { imgMovePos0, imgMovePos1, imgRepeat, imgStop, imgZeroPos, imgAlarmClear, imgServoOn, imgServoOff, imgReset })
+                    img?.Dispose();
         }
 
         #region Windows Form Designer generated code

@@ -1258,29 +1258,38 @@ namespace RalvoRio
         private void gridActionAxis_CellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             CDevice device = CDevice.GetInstance();
-            switch (e.RowIndex)
+            try
             {
-                case (int)eActionAxisGridRowIndex.Dwell:
-                    foreach (AxisData axis in actionAxisDataList[e.RowIndex])
-                    {
-                        int colIndex = e.ColumnIndex - 1;
-                        (device.listSwAxis[colIndex].nDwellTime) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                    }
-                    break;
-                case (int)eActionAxisGridRowIndex.SlowStopDecel:
-                    foreach (AxisData axis in actionAxisDataList[e.RowIndex])
-                    {
-                        int colIndex = e.ColumnIndex - 1;
-                        (device.listSwAxis[colIndex].nSlowStopDecel) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                    }
-                    break;
-                case (int)eActionAxisGridRowIndex.AlarmClearOn:
-                    foreach (AxisData axis in actionAxisDataList[e.RowIndex])
-                    {
-                        int colIndex = e.ColumnIndex - 1;
-                        (device.listSwAxis[colIndex].nAlarmClearOn) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
-                    }
-                    break;
+                switch (e.RowIndex)
+                {
+                    case (int)eActionAxisGridRowIndex.Dwell:
+                        foreach (AxisData axis in actionAxisDataList[e.RowIndex])
+                        {
+                            int colIndex = e.ColumnIndex - 1;
+                            (device.listSwAxis[colIndex].nDwellTime) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        }
+                        break;
+                    case (int)eActionAxisGridRowIndex.SlowStopDecel:
+                        foreach (AxisData axis in actionAxisDataList[e.RowIndex])
+                        {
+                            int colIndex = e.ColumnIndex - 1;
+                            (device.listSwAxis[colIndex].nSlowStopDecel) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        }
+                        break;
+                    case (int)eActionAxisGridRowIndex.AlarmClearOn:
+                        foreach (AxisData axis in actionAxisDataList[e.RowIndex])
+                        {
+                            int colIndex = e.ColumnIndex - 1;
+                            (device.listSwAxis[colIndex].nAlarmClearOn) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        }
+                        break;
+                }
+            }
+            catch (Exception ex) when (ex is FormatException || ex is OverflowException)  // not a number: the axis keeps its value
+            {
+                CAxis swAxis = device.listSwAxis[e.ColumnIndex - 1];
+                gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = (e.RowIndex == (int)eActionAxisGridRowIndex.Dwell ? swAxis.nDwellTime
+                    : e.RowIndex == (int)eActionAxisGridRowIndex.SlowStopDecel ? swAxis.nSlowStopDecel : swAxis.nAlarmClearOn).ToString();
             }
         }
     }

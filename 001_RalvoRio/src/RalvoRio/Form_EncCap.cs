@@ -342,8 +342,9 @@ namespace RalvoRio
                 
                 dev.CheckCommResult((int)Emotion.sneterrors.SNetSetCaptureConfig, nRet);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 
@@ -375,7 +376,11 @@ namespace RalvoRio
         {
             CDevice dev = CDevice.GetInstance();
 			
-            m_nCaptureCount = Convert.ToInt32(tbSetCount.Text);
+            if (!Int32.TryParse(tbSetCount.Text, out m_nCaptureCount))
+            {
+                MessageBox.Show("The count is not a number", "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
 
             int nRet = 0;
             int on = 1;
@@ -422,7 +427,7 @@ namespace RalvoRio
         {
             CDevice dev = CDevice.GetInstance();
 
-            m_nCaptureCount = Convert.ToInt32(tbSetCount.Text);
+            Int32.TryParse(tbSetCount.Text, out m_nCaptureCount);
 
             int nRet = 0;
             int on = 0;
@@ -496,7 +501,7 @@ namespace RalvoRio
                         int counts = riserCaptureCount > fallCaptureCount ? riserCaptureCount : fallCaptureCount;
 
 
-                        for (int idx = 0; idx < counts; idx++)
+                        for (int idx = 0; idx < counts && idx < m_ptListCapturePosition.Count; idx++)   // the positions read
                         {
                             sw.WriteLine("{0},{1},{2}", idx, m_ptListCapturePosition[idx].X, m_ptListCapturePosition[idx].Y);
                         }
@@ -505,6 +510,7 @@ namespace RalvoRio
                     }
                 }
             }
+            dlg.Dispose();
         }
 
         private void timer2_Tick(object sender, EventArgs e)

@@ -375,7 +375,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
@@ -419,7 +419,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
@@ -463,7 +463,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
@@ -507,7 +507,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
@@ -551,7 +551,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
@@ -595,7 +595,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
@@ -639,7 +639,7 @@ namespace RalvoRio
                     catch (Exception ex)
                     {
                         MessageBox.Show("You edit invalid data.\n" + "Error: " + ex.Message, "Invalid value.", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                        thisAxis.data = 99999999;
+                        thisAxis.data = axis.data;     // the axis keeps its value
                     }
 
                     if (isAllAxis)
