@@ -54,7 +54,8 @@ namespace RalvoRio.Tests
             }
         }
 
-        [Fact] // H3: "Save for Operation", export of the operation XML, then its import into the ini and CDevice
+        [Fact] // H3: "Save for Operation", export of the operation XML with the moving jerk, then its import into the ini and
+               // CDevice, with a newly used axis in the used axes and the operation parameters
         public void OperationFileExportThenImport()
         {
             CDevice device = CDevice.GetInstance();
@@ -70,10 +71,16 @@ namespace RalvoRio.Tests
             try
             {
                 Hmi.Dialogs.Clear();
+                ini.WriteIniFile("AXIS_5", "jerk", "70");
                 Hmi.NextFile = xml;
                 Hmi.Click(form, "button4");
                 Assert.Contains(Hmi.Dialogs, d => d.StartsWith("Save"));
                 Assert.Contains("<Ipv4_1>127</Ipv4_1>", File.ReadAllText(xml));
+                var doc = System.Xml.Linq.XDocument.Load(xml);
+                var axes = doc.Descendants("Axis").ToList();
+                Assert.Equal("70", axes.Single(a => (string)a.Element("HwId") == "5").Element("Moving").Element("Jerk").Value);
+                axes.Single(a => (string)a.Element("HwId") == "6").Element("Use").SetValue("1");
+                doc.Save(xml);
 
                 string name = device.listAxis[5].strName;
                 ini.WriteIniFile("AXIS_5", "velocity", "1");
@@ -82,9 +89,14 @@ namespace RalvoRio.Tests
                 Hmi.Click(form, "button5");
                 Assert.Equal("20000", ini.ReadIniFile("AXIS_5", "velocity"));
                 Assert.Equal(name, device.listAxis[5].strName);
+                Assert.Equal(new[] { 0, 1, 2, 5, 6 }, device.listSwAxis.Select(a => a.nHwId));
+                Assert.StartsWith("0,Axis Name,AXIS_0,AXIS_1,AXIS_2,AXIS_5,AXIS_6", File.ReadAllLines(Path.Combine(Hmi.ConfigDir, "basicParam.csv"))[0]);
             }
             finally
             {
+                Hmi.Find<TabControl>(form, "tabControl1").SelectedIndex = 0;
+                Hmi.Find<DataGridView>(form, "gridSelectAxis").Rows[6].Cells[1].Value = false;
+                Hmi.Click(form, "button2");
                 form.Close();
             }
         }

@@ -270,20 +270,20 @@ namespace RalvoRio
             CDevice mDevice = CDevice.GetInstance();
             string strIpv4 = gridConfigIpv4.Rows[0].Cells[1].Value.ToString();
 
-            mIni.WriteIniFile("BASIC", "ipv4_1", strIpv4);
             mDevice.ipv4_1 = int.Parse(strIpv4);
+            mIni.WriteIniFile("BASIC", "ipv4_1", strIpv4);
 
             strIpv4 = gridConfigIpv4.Rows[1].Cells[1].Value.ToString();
-            mIni.WriteIniFile("BASIC", "ipv4_2", strIpv4);
             mDevice.ipv4_2 = int.Parse(strIpv4);
+            mIni.WriteIniFile("BASIC", "ipv4_2", strIpv4);
 
             strIpv4 = gridConfigIpv4.Rows[2].Cells[1].Value.ToString();
-            mIni.WriteIniFile("BASIC", "ipv4_3", strIpv4);
             mDevice.ipv4_3 = int.Parse(strIpv4);
+            mIni.WriteIniFile("BASIC", "ipv4_3", strIpv4);
 
             strIpv4 = gridConfigIpv4.Rows[3].Cells[1].Value.ToString();
-            mIni.WriteIniFile("BASIC", "NetId", strIpv4);
             mDevice.nNetId = int.Parse(strIpv4);
+            mIni.WriteIniFile("BASIC", "NetId", strIpv4);
 
             mDevice.bChangeIpv4 = true;
         }
@@ -768,6 +768,10 @@ namespace RalvoRio
                     str = xeMoving.Element(strFind).Value;
                     xeMoving.Element(strFind).SetValue(strValue);
                     str = xeMoving.Element(strFind).Value;
+                    strItem = "jerk";
+                    strFind = "Jerk";
+                    strValue = mIni.ReadUserIniFile(nLoopAxisId, strNAxisIndex, strItem);
+                    xeMoving.Element(strFind).SetValue(strValue);
                     strItem = "pos0";
                     strFind = "Position0";
                     strValue = mIni.ReadUserIniFile(nLoopAxisId, strNAxisIndex, strItem);
@@ -1703,6 +1707,8 @@ namespace RalvoRio
                 }
 
 
+
+                CConfigIni.GetInstance().SetAxisConfigFromIni();   // the loaded axes
 
                 string strPath_ = System.Windows.Forms.Application.StartupPath + "\\Config\\"
                                    + System.Reflection.Assembly.GetExecutingAssembly().GetName().Name;
