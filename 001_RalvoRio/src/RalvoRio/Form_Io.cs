@@ -146,7 +146,12 @@ namespace RalvoRio
         private void Form_Io_Load(object sender, EventArgs e)
         {
             if (Owner != null)
-                Owner.FormClosed += (s, ev) => Close();
+            {
+                Form owner = Owner;
+                FormClosedEventHandler closeWithOwner = (s, ev) => Close();
+                owner.FormClosed += closeWithOwner;
+                FormClosed += (s, ev) => owner.FormClosed -= closeWithOwner;
+            }
         }
 
         private void Form_Io_Disposed(object sender, EventArgs e)

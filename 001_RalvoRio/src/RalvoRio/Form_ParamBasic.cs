@@ -147,6 +147,7 @@ namespace RalvoRio
             if (useHeader)  // 헤더(첫라인) 건너뜀
                 lineReadCnt = -1;
 
+            using (sr)      // closed also when a line fails to parse
             while ((fileLine = sr.ReadLine()) != null)
             {
                 Array.Clear(data, 0, data.Length);
@@ -864,7 +865,7 @@ namespace RalvoRio
                                             if (param.no > 0)
                                                 axis.data = Convert.ToInt32(gridBasicParamList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
                                         }
-                                        catch (System.FormatException) /*when parameter is not numerical*/
+                                        catch (Exception ex) when (ex is FormatException || ex is OverflowException) /*when parameter is not numerical or too large*/
                                         {
                                             gridBasicParamList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
                                             axis.data = Convert.ToInt32(gridBasicParamList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());

@@ -8,8 +8,8 @@ namespace RalvoRio
         static private CBgWorker bgWorker = null;
 
         Thread _threadSnetDevice = null;
-        bool _threadSnetDeviceLoopFlag = false;
-        bool _threadSnetDeviceEndFlag = false;
+        volatile bool _threadSnetDeviceLoopFlag = false;
+        volatile bool _threadSnetDeviceEndFlag = false;
 
         private CBgWorker()
         {
@@ -30,6 +30,7 @@ namespace RalvoRio
                 ThreadStart ts = new ThreadStart(ThreadSnetDevice);
                 _threadSnetDevice = new Thread(ts);
                 _threadSnetDeviceLoopFlag = true;
+                _threadSnetDeviceEndFlag = false;
                 _threadSnetDevice.Start();
             }
             else

@@ -131,6 +131,7 @@ namespace RalvoRio
             Cursor.Current = Cursors.WaitCursor;
             if (useHeader) i = -1;
 
+            using (srRd)      // closed also when a line fails to parse
             while ((line = srRd.ReadLine()) != null)
             {
                 Array.Clear(words, 0, words.Length);
@@ -313,7 +314,7 @@ namespace RalvoRio
                                         if (ret) data.data = value;
                                         else data.data = last_value;
                                     }
-                                    catch (System.FormatException)
+                                    catch (Exception ex) when (ex is FormatException || ex is OverflowException)
                                     {
                                         gridCommonParamList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = 0;
                                         data.data = Convert.ToInt32(gridCommonParamList.Rows[e.RowIndex].Cells[e.ColumnIndex].Value.ToString());
@@ -564,9 +565,9 @@ namespace RalvoRio
                 using (StreamWriter sw = new StreamWriter(save.FileName))
                 {
                     content = "Number,Description,";
-                    KeyValuePair<CommonParamInfo, List<CommonData>> item = commonParamDataList.ElementAt(0);
+                    KeyValuePair<CommonParamInfo, List<CommonData>> item = commonParamDataList.FirstOrDefault();
                     int itemno = 0;
-                    foreach (CommonData data in item.Value)
+                    foreach (CommonData data in item.Value ?? new List<CommonData>())
                     {
                         content = content + "Data_" + itemno.ToString();
                         if (itemno < item.Value.Count-1) content = content + ",";
