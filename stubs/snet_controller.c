@@ -3,7 +3,7 @@
  * The real controller is a device that can't be had here; this library exports every eSnet*
  * function that DravoRio declares and keeps the controller's state in memory, per net id that
  * was connected. It opens no network connection. Written from DravoRio's call sites and the
- * enums and comments in SnetManager/SnetDevice.cs.
+ * enums and comments in SnetDevice.TypesEcat.cs.
  *
  * A 1 ms tick thread runs the moves (linear in time), homing, repeat moves, captures, the
  * motion monitor, firmware progress and interrupt events.
