@@ -76,8 +76,7 @@ namespace DravoRio
 
             // Connect
             Connection = ComStatus.Connecting;
-            int err;
-            if ((err = Connect(netId, false)) != 0)
+            if (Connect(netId, false) != 0)
             {
                 Connection = ComStatus.Disconnected;
                 return;

@@ -282,7 +282,7 @@ namespace DravoRio
         private static extern int eSnetGetFieldbusCapturePosition(int net, int axis, int index, out int p_rising, out int p_falling);
 
         [DllImport(SnetLibrary, CallingConvention = CallingConvention.Cdecl)]
-        private static extern int eSnetGetFieldbusCaptureStatus(int net, int axis, out int p_enable, out int p_set, out int p_rising, out int p_fallling);
+        private static extern int eSnetGetFieldbusCaptureStatus(int net, int axis, out int p_enable, out int p_set, out int p_rising, out int p_falling);
 
         [DllImport(SnetLibrary, CallingConvention = CallingConvention.Cdecl)]
         private static extern int eSnetGetFpgaVersion(int net, out int _version);

@@ -1,7 +1,5 @@
 // ReSharper disable JoinDeclarationAndInitializer
 using System;
-using System.Runtime.CompilerServices;
-using static DravoRio.SnetDevice;
 
 
 namespace DravoRio
@@ -659,7 +657,7 @@ namespace DravoRio
 
         #endregion
 
-        #region reflex Torque Limit Function
+        #region Rtex Torque Limit Function
 
         public int RtexSetTrqLimit(int axis, int settrq)
         {
@@ -962,14 +960,14 @@ namespace DravoRio
                 int p_enable;
                 int p_set;
                 int p_rising;
-                int p_fallling;
-                result = eSnetGetFieldbusCaptureStatus(NetID, axis, out p_enable, out p_set, out p_rising, out p_fallling);
+                int p_falling;
+                result = eSnetGetFieldbusCaptureStatus(NetID, axis, out p_enable, out p_set, out p_rising, out p_falling);
                 if (result == 0)
                 {
                     enable = (p_enable > 0);
                     set_count = p_set;
                     rising_count = p_rising;
-                    falling_count = p_fallling;
+                    falling_count = p_falling;
                 }
             }
             catch (Exception)

@@ -28,7 +28,7 @@ namespace DravoRio
         public enum _eSnetAxisStatus
         {
             MotionDone = 1 << 0,   /*< Motion Done Bit */
-            ServoReady = 1 << 1,   /*< Seravo Ready Bit */
+            ServoReady = 1 << 1,   /*< Servo Ready Bit */
             ServoOn = 1 << 2,   /*< Servo 상태 Bit */
             MotionFault = 1 << 3,   /*< Motion Fault Bit */
             ProfileDone = 1 << 4,   /*< Profile Done Bit */
@@ -588,7 +588,7 @@ namespace DravoRio
         /// Interrupt Event Callback Function Prototype
         /// </summary>
         /// <param name="table_index">Index of activated Interrupt Event Table</param>
-        [UnmanagedFunctionPointer(System.Runtime.InteropServices.CallingConvention.Cdecl)]
+        [UnmanagedFunctionPointer(CallingConvention.Cdecl)]
         public delegate void InterruptEventHandler(int table_index);
 
 
@@ -1228,7 +1228,7 @@ namespace DravoRio
 
         #endregion
 
-        #region Mulit-function move command 
+        #region Multi-function move command 
         #region Soft landing command
 
         public int SoftLandingMovePos(int axis, int velocity, int accel, int decel, int jerk,
@@ -1283,7 +1283,7 @@ namespace DravoRio
         #endregion
         #endregion
 
-        #region System Paramter
+        #region System Parameter
 
         public int GetMaxAxisCount(ref int count)
         {
@@ -1308,7 +1308,7 @@ namespace DravoRio
 
         #endregion
 
-        #region doncue
+        #region DNC
         public int StartDnc()
         {
             int ret = 0;
