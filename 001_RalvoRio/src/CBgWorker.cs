@@ -23,7 +23,7 @@ namespace RalvoRio
             return bgWorker;
         }
         
-        public void BgWork2(bool bRun)
+        public void BgWork(bool bRun)
         {
             if(bRun)
             {
@@ -75,14 +75,14 @@ namespace RalvoRio
 
             while(_threadSnetDeviceLoopFlag)
             {
-                drvAction.DoTxAction2();
+                drvAction.DoTxAction();
                 Thread.Sleep(1);
             }
 
             _threadSnetDeviceEndFlag = true;
         }
 
-        private void worker2_RunWorkerCompleted(object sendor, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        private void worker_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             if (e.Cancelled)
                 return;

@@ -19,7 +19,7 @@ namespace RalvoRio
             return drvAction;
         }
 
-        public void DoTxAction2()
+        public void DoTxAction()
         {
             CDevice device = CDevice.GetInstance();
             if (device.nConnect != CDefines.nConnect)

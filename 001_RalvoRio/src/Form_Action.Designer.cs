@@ -440,8 +440,8 @@ namespace RalvoRio
             this.MinimumSize = new System.Drawing.Size(350, 605);
             this.Name = "Form_Action";
             this.Text = "Action";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Action2_FormClosing);
-            this.Load += new System.EventHandler(this.Form_Action2_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form_Action_FormClosing);
+            this.Load += new System.EventHandler(this.Form_Action_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridActionAxis)).EndInit();
             this.pnActionView.ResumeLayout(false);
             this.pnActionView.PerformLayout();

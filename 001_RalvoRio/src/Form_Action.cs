@@ -475,10 +475,9 @@ namespace RalvoRio
         /// 반복 동작 설정2
         /// </summary>
         /// <param name="axisNo"></param>
-        private void SetRepeatInfo2(int ax,int continu)
+        private void SetDeviceRepeatInfo(int ax,int endless)
         {
             CDevice device = CDevice.GetInstance();
-            int nNetId = device.nNetId;
             int nVel = 0;
             int nAcc = 0;
             int nDec = 0;
@@ -486,7 +485,6 @@ namespace RalvoRio
             int nPos0 = 0;
             int nPos1 = 0;
             int nRepeat_dwell = 0;
-            int nSlowStopDecel = 0;
 
 
             bool bTransferResult = false;
@@ -507,8 +505,7 @@ namespace RalvoRio
                         MessageBox.Show("The axis " + ax + " delay value is invalid", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
                     }
-                    nSlowStopDecel = nRepeat_dwell;
-                    device.snetapi.SetRepeatInfo(ax, nVel, nAcc, nDec, nJerk, nPos0, nPos1, nSlowStopDecel,continu);
+                    device.snetapi.SetRepeatInfo(ax, nVel, nAcc, nDec, nJerk, nPos0, nPos1, nRepeat_dwell,endless);
                 }
             }
         }
@@ -613,11 +610,10 @@ namespace RalvoRio
     /// 무한 반복 동작2
     /// </summary>
     /// <param name="axisNo"></param>
-    private void StartRepeatInfiniteMove2(int ax,int continu)
+    private void StartDeviceRepeatMove(int ax,int endless)
         {
             CDevice device = CDevice.GetInstance();
-            int nNetId = device.nNetId;
-            SetRepeatInfo2(ax, continu);
+            SetDeviceRepeatInfo(ax, endless);
             device.snetapi.SetRepeatStart(ax);
         }
         /// <summary>
@@ -863,7 +859,7 @@ namespace RalvoRio
         //FormFunction 끝
 
         //Form 열릴때
-        private void Form_Action2_Load(object sender, EventArgs e)
+        private void Form_Action_Load(object sender, EventArgs e)
         {
             this.Size = Properties.Settings.Default.SizeFormAction;
             this.Location = Properties.Settings.Default.LocationFormAction;
@@ -871,7 +867,7 @@ namespace RalvoRio
                 this.Size = new Size(this.MinimumSize.Width, this.MinimumSize.Height);
         }
         //Form 닫힐때
-        private void Form_Action2_FormClosing(object sender, FormClosingEventArgs e)
+        private void Form_Action_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (this.WindowState == FormWindowState.Normal)
             {
@@ -985,7 +981,7 @@ namespace RalvoRio
                         if (axis.gridColNo == e.ColumnIndex)
                         {
                             if (_bRepeatType)
-                                StartRepeatInfiniteMove2(axis.axisNo, 0);
+                                StartDeviceRepeatMove(axis.axisNo, 0);
                             else
                             {
                                 if (!_repeatInfiniteAxisList[axis.axisNo].ThreadRepeatRunning)
@@ -1008,7 +1004,7 @@ namespace RalvoRio
                         if (axis.gridColNo == e.ColumnIndex)
                         {
                             if (_bRepeatType)
-                                StartRepeatInfiniteMove2(axis.axisNo, 1);
+                                StartDeviceRepeatMove(axis.axisNo, 1);
                             else
                             {
                                 if (!_repeatInfiniteAxisList[axis.axisNo].ThreadRepeatRunning)

@@ -95,7 +95,7 @@ namespace RalvoRio
                 device.listAxis.Add(axis);
             }
             CConfigIni.GetInstance().SetAxisConfigFromIni();
-            CBgWorker.GetInstance().BgWork2(true);
+            CBgWorker.GetInstance().BgWork(true);
 
             lbState.Text = "disconnected";
             timerLog.Start();
@@ -182,7 +182,7 @@ namespace RalvoRio
 
         private void Form_Main_FormClosing(object sender, FormClosingEventArgs e)
         {
-            CBgWorker.GetInstance().BgWork2(false);
+            CBgWorker.GetInstance().BgWork(false);
             if (CDevice.GetInstance().nConnect == CDefines.nConnect)
                 btnDisconnect_Click(this, EventArgs.Empty);
         }

@@ -50,7 +50,7 @@ namespace RalvoRio
             if (!device.bSelectedParamFile)
                 bnBasicParamUpload_Click(null, null);
             else
-                OpenFromFile2();
+                OpenFromSelectedFile();
 
             InitWindowIcon();
         }
@@ -254,7 +254,7 @@ namespace RalvoRio
             Properties.Settings.Default.Save();
         }
 
-        private void OpenFromFile1()
+        private void OpenFromFileDialog()
         {
             CDevice device = CDevice.GetInstance();
             OpenFileDialog openFileDialog = new OpenFileDialog();
@@ -380,7 +380,7 @@ namespace RalvoRio
                 Cursor.Current = Cursors.Default;
             }
         }
-        private void OpenFromFile2()
+        private void OpenFromSelectedFile()
         {
             CDevice device = CDevice.GetInstance();
 
@@ -508,7 +508,7 @@ namespace RalvoRio
 
         private void bnBasicParamOpen_Click(object sender, EventArgs e)
         {
-            OpenFromFile2();
+            OpenFromSelectedFile();
         }
 
         private void bnBasicParamSave_Click(object sender, EventArgs e)
