@@ -50,7 +50,7 @@ namespace RalvoRio
             bChangeIpv4             = false;
 
             nConnect = CDefines.nDisconnect;
-            nComError               = false;
+            bComError               = false;
 
             nDeviceId = CDefines.snetP;
             nOsVersion              = 0;
@@ -145,7 +145,7 @@ namespace RalvoRio
                 device.nConnect = CDefines.nDisconnect;
 
                 // display modify
-                nComError = true;
+                bComError = true;
 
                 string stringMsg = String.Format("communication error:{0},{1}", nCmdId, nStatus);
                 MessageBox.Show(stringMsg);
@@ -154,7 +154,7 @@ namespace RalvoRio
                 AddLog(strMsg, true);
             }
             else
-                nComError = false;
+                bComError = false;
         }
 
         public string GetCurSysTime()
@@ -208,7 +208,7 @@ namespace RalvoRio
         internal int                nEncCapSelectTabIdx { get; set; }
         internal int                nStepScope          { get; set; }
 
-        internal bool               nComError           { get; set; }
+        internal bool               bComError           { get; set; }
 
         internal float              fSamplingTime       { get; set; }
         internal string             strSelectedOsFile   { get; set; }

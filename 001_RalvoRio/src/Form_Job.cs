@@ -381,8 +381,8 @@ namespace RalvoRio
             XmlDocument xmlDocument = new XmlDocument();
             xmlDocument.XmlResolver = null;
             xmlDocument.Load(filePath + fileName);
-            XmlNodeList xmlNodeList45xml = xmlDocument.GetElementsByTagName("TellaNiaJob");
-            foreach (XmlNode xnListLv1 in xmlNodeList45xml)
+            XmlNodeList xmlNodeList = xmlDocument.GetElementsByTagName("TellaNiaJob");
+            foreach (XmlNode xnListLv1 in xmlNodeList)
             {
                 XmlNodeList xnListLv1Childs = xnListLv1.ChildNodes;
                 foreach (XmlNode xnListLv2 in xnListLv1Childs)

@@ -66,9 +66,6 @@ namespace RalvoRio {
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
                 StreamReader sr = new StreamReader(openFileDialog.FileName);
-                String filePath = openFileDialog.SafeFileName;
-                String fileName = openFileDialog.FileName;
-                String strPath = fileName.Replace(filePath, "");
                 String strFile = openFileDialog.FileName;
                 sr.Close();
                 cDevice.strSelectedOsFile = strFile;
@@ -109,7 +106,7 @@ namespace RalvoRio {
                 // download os
                 StCmd st = new StCmd();
                 st.nNetId = cDevice.nNetId;
-                st.nCmdId = 30;
+                st.nCmdId = (int)eCmdList.ctrlOsDownload;
                 cDevice.queCmd.Enqueue(st);
 
                 // make download os thread
@@ -135,7 +132,7 @@ namespace RalvoRio {
 
             StCmd st = new StCmd();
             st.nNetId = cDevice.nNetId;
-            st.nCmdId = 31;
+            st.nCmdId = (int)eCmdList.ctrlOsVerify;
             cDevice.queCmd.Enqueue(st);
 
             nJobTabIdx = 0;
@@ -207,36 +204,36 @@ namespace RalvoRio {
         private void timer2_Tick(object sender, EventArgs e) {
             CDevice cDevice = CDevice.GetInstance();
             if (nJobTabIdx == 0) {
-                int rate1 = 0;
-                int rate2 = 0;
+                int nPercent = 0;
+                int nStepResult = 0;
 
-                cDevice.snetapi.GetOsVerifyProgressStep(ref rate1, ref rate2);
-                progressBar2.Value = rate1;
-                lbOsVerifyRate.Text = rate1.ToString() + " %";
-                if (rate1 >= 100) {
+                cDevice.snetapi.GetOsVerifyProgressStep(ref nPercent, ref nStepResult);
+                progressBar2.Value = nPercent;
+                lbOsVerifyRate.Text = nPercent.ToString() + " %";
+                if (nPercent >= 100) {
                     timer2.Stop();
                     btnSelectOs.Enabled = true;
                     btnUpdateOs.Enabled = true;
                     btnVerifyOs.Enabled = true;
                     cDevice.bOsUpdateVerify = false;
-                    if (rate2 == 12345) {
+                    if (nStepResult == 12345) {
                         MessageBox.Show("OS Verify Fail !!", "VERIFY FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             } else {
-                int rate1 = 0;
-                int rate2 = 0;
+                int nPercent = 0;
+                int nStepResult = 0;
 
-                cDevice.snetapi.GetFpgaVerifyProgressStep(ref rate1, ref rate2);
-                progressBar4.Value = rate1;
-                lbFpgaVerifyRate.Text = rate1.ToString() + " %";
-                if (rate1 >= 100) {
+                cDevice.snetapi.GetFpgaVerifyProgressStep(ref nPercent, ref nStepResult);
+                progressBar4.Value = nPercent;
+                lbFpgaVerifyRate.Text = nPercent.ToString() + " %";
+                if (nPercent >= 100) {
                     timer2.Stop();
                     btnSelectFpga.Enabled = true;
                     btnUpdateFpga.Enabled = true;
                     btnVerifyFpga.Enabled = true;
                     cDevice.bFpgaUpdateVerify = false;
-                    if (rate2 == 12345) {
+                    if (nStepResult == 12345) {
                         MessageBox.Show("FPGA Verify Fail !!", "VERIFY FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
@@ -272,9 +269,6 @@ namespace RalvoRio {
             DialogResult result = openFileDialog.ShowDialog();
             if (result == DialogResult.OK) {
                 StreamReader sr = new StreamReader(openFileDialog.FileName);
-                String filePath = openFileDialog.SafeFileName;
-                String fileName = openFileDialog.FileName;
-                String strPath = fileName.Replace(filePath, "");
                 String strFile = openFileDialog.FileName;
                 sr.Close();
                 cDevice.strSelectedFpgaFile = strFile;
@@ -315,7 +309,7 @@ namespace RalvoRio {
                 // download fpga
                 StCmd st = new StCmd();
                 st.nNetId = cDevice.nNetId;
-                st.nCmdId = 32;
+                st.nCmdId = (int)eCmdList.ctrlFpgaDownload;
                 cDevice.queCmd.Enqueue(st);
 
                 // make download fpga thread
@@ -341,7 +335,7 @@ namespace RalvoRio {
 
             StCmd st = new StCmd();
             st.nNetId = cDevice.nNetId;
-            st.nCmdId = 33;
+            st.nCmdId = (int)eCmdList.ctrlFpgaVerify;
             cDevice.queCmd.Enqueue(st);
 
             nJobTabIdx = 1;
@@ -366,19 +360,19 @@ namespace RalvoRio {
         }
 
         private void ThrOsDown() {
-            int rate1 = 0;
-            int rate2 = 0;
+            int nPercent = 0;
+            int nStepResult = 0;
             CDevice cDevice = CDevice.GetInstance();
             int flag = 0;
 
             while (flag < 100) {
-                cDevice.snetapi.GetOsDownloadProgressStep(ref rate1, ref rate2);
-                cDevice.rateDownOs.Y = rate2;
-                cDevice.rateDownOs.X = rate1;
-                if (rate1 == 100) flag = 1000;
+                cDevice.snetapi.GetOsDownloadProgressStep(ref nPercent, ref nStepResult);
+                cDevice.rateDownOs.Y = nStepResult;
+                cDevice.rateDownOs.X = nPercent;
+                if (nPercent == 100) flag = 1000;
                 else Thread.Sleep(200);
 
-                if (cDevice.nConnect != 1 && rate1 != 100) {
+                if (cDevice.nConnect != CDefines.nConnect && nPercent != 100) {
                     flag = 1000;
                     cDevice.rateDownOs.Y = 12345;   // a lost connection fails the download
                     cDevice.rateDownOs.X = 100;
@@ -387,19 +381,19 @@ namespace RalvoRio {
         }
 
         private void ThrFpgaDown() {
-            int rate1 = 0;
-            int rate2 = 0;
+            int nPercent = 0;
+            int nStepResult = 0;
             CDevice cDevice = CDevice.GetInstance();
             int flag = 0;
 
             while (flag < 100) {
-                cDevice.snetapi.GetFpgaDownloadProgressStep(ref rate1, ref rate2);
-                cDevice.rateDownFpga.Y = rate2;
-                cDevice.rateDownFpga.X = rate1;
-                if (rate1 == 100) flag = 1000;
+                cDevice.snetapi.GetFpgaDownloadProgressStep(ref nPercent, ref nStepResult);
+                cDevice.rateDownFpga.Y = nStepResult;
+                cDevice.rateDownFpga.X = nPercent;
+                if (nPercent == 100) flag = 1000;
                 else Thread.Sleep(200);
 
-                if (cDevice.nConnect != 1 && rate1 != 100) {
+                if (cDevice.nConnect != CDefines.nConnect && nPercent != 100) {
                     flag = 1000;
                     cDevice.rateDownFpga.Y = 12345;   // a lost connection fails the download
                     cDevice.rateDownFpga.X = 100;

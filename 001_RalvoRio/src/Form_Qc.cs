@@ -117,7 +117,7 @@ namespace RalvoRio
 
             int axNo = 0;
             int stOpt = 0;
-            int stConfig = (int)(enRemoteIoWcMode.RIO_FORCED_2WORD_MODE);    // forced 16 + 16
+            int stConfig = (int)enRemoteIoWcMode.RIO_FORCED_2WORD_MODE;    // forced 16 + 16
             dev.snetapi.GetRemoteIoConfig(axNo, ref stOpt);
             if (stOpt == 0)
             {
@@ -499,7 +499,7 @@ namespace RalvoRio
                     }
                     break;
                 case (int)eQcStep.startDownloadFpga:
-                    CmdFpgaDownlaod();
+                    CmdFpgaDownload();
                     SetCurStep((int)eQcStep.doingDownloadFpga);
                     progressBarFpga.Value = 0;
                     txtPercentFpga.Text = "0 %";
@@ -1295,7 +1295,7 @@ namespace RalvoRio
             int _vel = 100;
             int _acc = 100;
             int _dec = 100;
-            int _trans = 66;
+            int _jerk = 66;
             int _pos = 50000;
             int _actPos = 0;
             int moveCount = 0;
@@ -1351,7 +1351,7 @@ namespace RalvoRio
                             _vel = dev.listSwAxis[axNo].nVel;
                             if ((moveCount % 2) == 0) _pos = dev.listSwAxis[axNo].nPos0;
                             else _pos = dev.listSwAxis[axNo].nPos1;
-                            dev.snetapi.MoveSingleEx(axNo, SnetDevice.eSnetMoveType.Scurve, _vel, _acc, _dec, _trans, _pos);
+                            dev.snetapi.MoveSingleEx(axNo, SnetDevice.eSnetMoveType.Scurve, _vel, _acc, _dec, _jerk, _pos);
                             _arrived[axNo] = 0;
                         }
                         // check arrived, if they all are arrived set _arrived to 0
@@ -1593,7 +1593,7 @@ namespace RalvoRio
 
             StCmd cmd = new StCmd();
             cmd.nNetId = dev.nNetId;
-            cmd.nCmdId = (int)(eCmdList.ctrlOsDownload);
+            cmd.nCmdId = (int)eCmdList.ctrlOsDownload;
             dev.queCmd.Enqueue(cmd);
         }
         private void CmdOsVerify()
@@ -1616,14 +1616,14 @@ namespace RalvoRio
 
                 StCmd cmd = new StCmd();
                 cmd.nNetId = dev.nNetId;
-                cmd.nCmdId = (int)(eCmdList.ctrlOsVerify);
+                cmd.nCmdId = (int)eCmdList.ctrlOsVerify;
                 dev.queCmd.Enqueue(cmd);
                 progressBarOs.Value = 0;
                 txtPercentOs.Text = "0 %";
                 Thread.Sleep(500);
             }
         }
-        private void CmdFpgaDownlaod()
+        private void CmdFpgaDownload()
         {
             CDevice dev = CDevice.GetInstance();
             label12.Enabled = true;
@@ -1631,7 +1631,7 @@ namespace RalvoRio
 
             StCmd cmd = new StCmd();
             cmd.nNetId = dev.nNetId;
-            cmd.nCmdId = (int)(eCmdList.ctrlFpgaDownload);
+            cmd.nCmdId = (int)eCmdList.ctrlFpgaDownload;
             dev.queCmd.Enqueue(cmd);
         }
         private void CmdFpgaVerify()
@@ -1653,7 +1653,7 @@ namespace RalvoRio
 
                 StCmd cmd = new StCmd();
                 cmd.nNetId = dev.nNetId;
-                cmd.nCmdId = (int)(eCmdList.ctrlFpgaVerify);
+                cmd.nCmdId = (int)eCmdList.ctrlFpgaVerify;
                 dev.queCmd.Enqueue(cmd);
                 progressBarFpga.Value = 0;
                 txtPercentFpga.Text = "0 %";

@@ -373,7 +373,7 @@ namespace RalvoRio
             });
         }
 
-        private void MakeScopeRawData(double dPosCmd, double dPosCur, double dState0, double dstate1)
+        private void MakeScopeRawData(double dPosCmd, double dPosCur, double dState0, double dState1)
         {
             StScopeData temp = new StScopeData();
             double dDevide = 1;
@@ -391,7 +391,7 @@ namespace RalvoRio
             }
             temp.dTime = dDevide * m_nTimeScale * m_nScopeTimeCount;
             temp.dState0 = dState0;
-            temp.dState1 = dstate1;
+            temp.dState1 = dState1;
             m_queScopeData.Enqueue(temp);
             m_dPosCmdPrev = dPosCmd;
             m_dPosCurPrev = dPosCur;
