@@ -162,7 +162,6 @@ namespace RalvoRio
                 gridLoopback.Rows.Add(sNum);
 
                 int axis = dev.listSwAxis[row].nHwId;
-                int netid = dev.nNetId;
                 bool bOn = false;
                 int nRet = dev.snetapi.GetLoopback(axis, ref bOn);
                 dev.CheckCommResult((int)Emotion.sneterrors.SNetGetLoopback, nRet);

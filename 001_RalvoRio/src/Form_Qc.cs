@@ -82,7 +82,7 @@ namespace RalvoRio
             CDevice dev = CDevice.GetInstance();
 
             tbTester.Text = _qcIni.ReadIniFile("QC", "tester");
-            if (tbTester.Text == string.Format("")) tbTester.Text = "ParkHana";
+            if (tbTester.Text == "") tbTester.Text = "ParkHana";
 
             int model = Convert.ToInt32(_qcIni.ReadIniFile("QC", "model"));
             if (model < 0 || model > 3)
@@ -199,13 +199,12 @@ namespace RalvoRio
         private void Form_Qc_FormClosing(object sender, FormClosingEventArgs e)
         {
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             _bStopQcTest = true;
             dev.snetapi.SlowStopAll(500);
 
             // if user io?
             int axNo = 0;
-            int stConfig = (int)0;
+            int stConfig = (int)enRemoteIoWcMode.RIO_UNUSED;
             if (!_bSettedRemoteIo) dev.snetapi.SetRemoteIoConfig(axNo, stConfig);
 
             _qcIni.WriteIniFile("QC", "productNumber", tbSN.Text);
@@ -369,7 +368,6 @@ namespace RalvoRio
             if (_bStartRemoteIo)
             {
                 CDevice dev = CDevice.GetInstance();
-                int netId = dev.nNetId;
                 dev.snetapi.GetRemoteIoStatus(0, ref remoteStatus);
                 label6.Text = remoteStatus[2].ToString();
                 label7.Text = remoteStatus[3].ToString();
@@ -435,7 +433,6 @@ namespace RalvoRio
         private void timer2_Tick(object sender, EventArgs e)
         {
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             int percent = 0;
             int result = 0;
 
@@ -771,7 +768,6 @@ namespace RalvoRio
         private void ThrCheckPio()
         {
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             int[] inValue = new int[4];
             int[] outValue = new int[3];
 
@@ -900,20 +896,19 @@ namespace RalvoRio
         private void ThrCheckAxisIo()
         {
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             int out_port = 0;
             int out_val = 0;
             int in_axNo = 0;
             int val_limit_n = 0;
             int val_limit_p = 0;
-            int val_orign = 0;
+            int val_origin = 0;
             int val_aux = 0;
             int val_svRdy = 0;
             int val_svOn = 0;
             int axNo = 0;
             int axes = dev.qcAxes;
             int sensors = 32;
-            int timeWait = 3;
+            int sensorsPerAxis = 3;
             bool stSenRead = false;
             bool stSenSet = true;
 
@@ -954,9 +949,9 @@ namespace RalvoRio
                 {
                     dev.snetapi.Reset(axNo);
                     dev.snetapi.SetServoOn(axNo, true);
-                    dev.snetapi.GetAxisIo(axNo, ref val_limit_n, ref val_limit_p, ref val_orign, ref val_aux, ref val_svRdy, ref val_svOn);
+                    dev.snetapi.GetAxisIo(axNo, ref val_limit_n, ref val_limit_p, ref val_origin, ref val_aux, ref val_svRdy, ref val_svOn);
 
-                    if (val_limit_n == 1 || val_limit_p == 1 || val_orign == 1 ||
+                    if (val_limit_n == 1 || val_limit_p == 1 || val_origin == 1 ||
                         val_svRdy == 0 || val_svOn == 0)
                     {
                         dev.ptQcAxisIoTestResult.Y = 1;
@@ -968,18 +963,18 @@ namespace RalvoRio
                     else
                     {
                         // for each axis of 3 sensor checking
-                        for (int No = 0; No < timeWait; No++)
+                        for (int No = 0; No < sensorsPerAxis; No++)
                         {
                             // input io do set test
-                            out_port = axNo * timeWait + No;
+                            out_port = axNo * sensorsPerAxis + No;
                             out_val = 1;
                             dev.snetapi.SetRemoteIoOutputPoint(in_axNo, out_port, out_val == 1);
                             Thread.Sleep(200);
                             // on status
-                            dev.snetapi.GetAxisIo(axNo, ref val_limit_n, ref val_limit_p, ref val_orign, ref val_aux, ref val_svRdy, ref val_svOn);
+                            dev.snetapi.GetAxisIo(axNo, ref val_limit_n, ref val_limit_p, ref val_origin, ref val_aux, ref val_svRdy, ref val_svOn);
                             if (No == 0)
                             {
-                                if (val_limit_n != 1 || val_limit_p != 0 || val_orign != 0)
+                                if (val_limit_n != 1 || val_limit_p != 0 || val_origin != 0)
                                 {
                                     dev.ptQcAxisIoTestResult.Y = 1;
                                     MessageBox.Show("limitN(1), limitP(0), origin(0) error",
@@ -991,7 +986,7 @@ namespace RalvoRio
                             }
                             else if (No == 1)
                             {
-                                if (val_limit_n != 1 || val_limit_p != 1 || val_orign != 0)
+                                if (val_limit_n != 1 || val_limit_p != 1 || val_origin != 0)
                                 {
                                     dev.ptQcAxisIoTestResult.Y = 1;
                                     MessageBox.Show("limitN(1), limitP(1), origin(0) error",
@@ -1003,7 +998,7 @@ namespace RalvoRio
                             }
                             else if (No == 2)
                             {
-                                if (val_limit_n != 1 || val_limit_p != 1 || val_orign != 1)
+                                if (val_limit_n != 1 || val_limit_p != 1 || val_origin != 1)
                                 {
                                     dev.ptQcAxisIoTestResult.Y = 1;
                                     MessageBox.Show("limitN(1), limitP(1), origin(1) error",
@@ -1019,16 +1014,16 @@ namespace RalvoRio
                         // off status
                         if (dev.ptQcAxisIoTestResult.Y != 1)
                         {
-                            for (int No = 0; No < timeWait; No++)
+                            for (int No = 0; No < sensorsPerAxis; No++)
                             {
-                                out_port = axNo * timeWait + No;
+                                out_port = axNo * sensorsPerAxis + No;
                                 out_val = 0;
                                 dev.snetapi.SetRemoteIoOutputPoint(0, out_port, out_val == 1);
                                 Thread.Sleep(200);
-                                dev.snetapi.GetAxisIo(axNo, ref val_limit_n, ref val_limit_p, ref val_orign, ref val_aux, ref val_svRdy, ref val_svOn);
+                                dev.snetapi.GetAxisIo(axNo, ref val_limit_n, ref val_limit_p, ref val_origin, ref val_aux, ref val_svRdy, ref val_svOn);
                                 if (No == 0)
                                 {
-                                    if (val_limit_n != 0 || val_limit_p != 1 || val_orign != 1)
+                                    if (val_limit_n != 0 || val_limit_p != 1 || val_origin != 1)
                                     {
                                         dev.ptQcAxisIoTestResult.Y = 1;
                                         MessageBox.Show("limitN(0), limitP(1), origin(1) error",
@@ -1040,7 +1035,7 @@ namespace RalvoRio
                                 }
                                 else if (No == 1)
                                 {
-                                    if (val_limit_n != 0 || val_limit_p != 0 || val_orign != 1)
+                                    if (val_limit_n != 0 || val_limit_p != 0 || val_origin != 1)
                                     {
                                         dev.ptQcAxisIoTestResult.Y = 1;
                                         MessageBox.Show("limitN(0), limitP(0), origin(1) error",
@@ -1052,7 +1047,7 @@ namespace RalvoRio
                                 }
                                 else if (No == 2)
                                 {
-                                    if (val_limit_n != 0 || val_limit_p != 0 || val_orign != 0)
+                                    if (val_limit_n != 0 || val_limit_p != 0 || val_origin != 0)
                                     {
                                         dev.ptQcAxisIoTestResult.Y = 1;
                                         MessageBox.Show("limitN(0), limitP(0), origin(0) error",
@@ -1148,7 +1143,7 @@ namespace RalvoRio
         }
         private void JobCheckSvRdySvOn()
         {
-            int _elements = 0;  // the element count in the axis
+            int _axNo = 0;  // the axis checked
             int _axes = 4;    //
             int _mai_status = 0;
             bool bFlag = false;
@@ -1164,19 +1159,18 @@ namespace RalvoRio
             checkBox4.Text = "waiting";
             checkBox4.Checked = false;
 
-            int netId = dev.nNetId;
             _axes = dev.qcAxes;
-            _elements = 0;  // all ok
+            _axNo = 0;  // all ok
 
             // amp fault will by removed by reset on offset
-            for (; _elements < _axes; _elements++)
+            for (; _axNo < _axes; _axNo++)
             {
-                dev.snetapi.Reset(_elements);
-                dev.snetapi.GetAxisStatus(_elements, ref _mai_status);
-                strText = string.Format("Axis({0}) ", _elements);
+                dev.snetapi.Reset(_axNo);
+                dev.snetapi.GetAxisStatus(_axNo, ref _mai_status);
+                strText = string.Format("Axis({0}) ", _axNo);
                 if (((_mai_status >> (int)enMaiStatus.SEVER_FAULT) & 1) == 1)
                 {
-                    _elements = 100;
+                    _axNo = 100;
                     MessageBox.Show(strText + "Fault Status",
                     "RESET FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
@@ -1188,28 +1182,28 @@ namespace RalvoRio
                     int _aux = 0;
                     int _svReady = 0;
                     int _svOn = 0;
-                    dev.snetapi.GetAxisIo(_elements, ref _limitN, ref _limitP, ref _origin, ref _aux, ref _svReady, ref _svOn);
+                    dev.snetapi.GetAxisIo(_axNo, ref _limitN, ref _limitP, ref _origin, ref _aux, ref _svReady, ref _svOn);
                     if (_svReady == 1)
                     {
-                        dev.snetapi.SetServoOn(_elements, true);
-                        dev.snetapi.GetServoOn(_elements, ref bFlag);
+                        dev.snetapi.SetServoOn(_axNo, true);
+                        dev.snetapi.GetServoOn(_axNo, ref bFlag);
                         if (!bFlag)
                         {
-                            _elements = 100;
+                            _axNo = 100;
                             MessageBox.Show(strText + "SvOn Off Status",
                             "SV_ON FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                     }
                     else
                     {
-                        _elements = 100;
+                        _axNo = 100;
                         MessageBox.Show(strText + "SvReady Off Status",
                         "SV_READY FAIL...!!!", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
             checkBox4.Checked = true;
-            if (_elements >= 100)
+            if (_axNo >= 100)
             {
                 checkBox4.Text = "FAIL";
                 checkBox4.ForeColor = Color.DarkOrange;
@@ -1280,7 +1274,7 @@ namespace RalvoRio
                 checkBox5.Text = "doing";
                 checkBox5.Checked = false;
 
-                Thread thr1 = new Thread(new ThreadStart(ThrMovingTest0));
+                Thread thr1 = new Thread(new ThreadStart(ThrMovingTest));
                 thr1.Start();
 
                 SetCurStep((int)eQcStep.checkMoving);
@@ -1289,7 +1283,7 @@ namespace RalvoRio
 
         }
 
-        private void ThrMovingTest0()
+        private void ThrMovingTest()
         {
             string erTxt = "";
             int _vel = 100;
@@ -1299,7 +1293,7 @@ namespace RalvoRio
             int _pos = 50000;
             int _actPos = 0;
             int moveCount = 0;
-            bool _stuck = false;
+            bool _motionDone = false;
             int[] _arrived = new int[32];
 
             int _axes = 4;
@@ -1311,7 +1305,6 @@ namespace RalvoRio
             int _offset = 500;
 
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             _axes = dev.qcAxes;
             int axNo = 0;
             for (int i = 0; i < _axes; i++)
@@ -1364,8 +1357,8 @@ namespace RalvoRio
                                 if (_arrived[axNo] == 0)
                                 {
                                     erTxt = String.Format("ax({0})", axNo);
-                                    dev.snetapi.GetMotionDone(axNo, ref _stuck);
-                                    if (_stuck)
+                                    dev.snetapi.GetMotionDone(axNo, ref _motionDone);
+                                    if (_motionDone)
                                     {
                                         _arrived[axNo] = 1;
                                         dev.snetapi.GetActualPosition(axNo, ref _actPos);
@@ -1407,7 +1400,6 @@ namespace RalvoRio
             _bStartRemoteIo = false;
 
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             int axes = dev.qcAxes;
             for (int i = 0; i < axes; i++)
             {
@@ -1429,81 +1421,80 @@ namespace RalvoRio
         {
             int _maxAxes = 4;
             int axis = 0;
-            int _posOut = 0;
+            int _step = 0;
             int _vel = 500;
             int _acc = 100;
-            int _search0 = -1;
-            int _search1 = 2;
-            int _find = 1;
-            int _tranVel = 500;
+            int _direction = -1;
+            int _sensor = 2;
+            int _edge = 1;
+            int _timeWait = 500;
             int _shift = 5000;
-            int _refVel = 1000;
+            int _setTime = 1000;
 
             CDevice dev = CDevice.GetInstance();
 
             if (!_bStopQcTest)
             {
-                int netId = dev.nNetId;
                 SetCurStep((int)eQcStep.simpleHoming);
                 _maxAxes = dev.qcAxes;
                 // each axis
                 axis = 0;
                 for (; axis < _maxAxes; axis++)
                 {
-                    _posOut = 0;
+                    _step = 0;
                     _vel = 500;
                     _acc = 100;
-                    _search0 = -1;
-                    _search1 = 2;
-                    _find = 1;
-                    _tranVel = 500;
+                    _direction = -1;
+                    _sensor = 2;
+                    _edge = 1;
+                    _timeWait = 500;
                     _shift = 5000;
-                    _refVel = 1000;
+                    _setTime = 1000;
                     dev.snetapi.AddHomingStep(
                         axis,   // axis
-                        _posOut,    // step
+                        _step,    // step
                         _vel,   // velocity
                         _acc,   // acceleration
-                        _search0,   // search direction
-                        _search1,   // search type
-                        _find == 1, // origin sensor
-                        _tranVel    // transition velocity
+                        _direction,   // search direction
+                        _sensor,   // search type
+                        _edge == 1, // edge
+                        _timeWait    // time to wait
                         );
-                    _posOut = 1;
+                    _step = 1;
                     _vel = 500;
                     _acc = 100;
-                    _search0 = 1;
-                    _search1 = 2;
-                    _find = 0;
-                    _tranVel = 500;
+                    _direction = 1;
+                    _sensor = 2;
+                    _edge = 0;
+                    _timeWait = 500;
                     dev.snetapi.AddHomingStep(
                         axis,   // axis
-                        _posOut,    // step
+                        _step,    // step
                         _vel,   // velocity
                         _acc,   // acceleration
-                        _search0,   // search direction
-                        _search1,   // search type
-                        _find == 1, // origin sensor
-                        _tranVel    // transition velocity
+                        _direction,   // search direction
+                        _sensor,   // search type
+                        _edge == 1, // edge
+                        _timeWait    // time to wait
                         );
-                    _posOut = 2;
+                    _step = 2;
                     _vel = 500;
                     _acc = 100;
-                    _search0 = 1;
-                    _search1 = 3;
-                    _find = 1;
-                    _tranVel = 500;
+                    _direction = 1;
+                    _sensor = 3;
+                    _edge = 1;
+                    _timeWait = 500;
                     dev.snetapi.AddHomingStep(
                         axis,   // axis
-                        _posOut,    // step
+                        _step,    // step
                         _vel,   // velocity
                         _acc,   // acceleration
-                        _search0,   // search direction
-                        _search1,   // search type
-                        _find == 1, // origin sensor
-                        _tranVel    // transition velocity
+                        _direction,   // search direction
+                        _sensor,   // search type
+                        _edge == 1, // edge
+                        _timeWait    // time to wait
                         );
-                    dev.snetapi.SetHomingShift(axis, _shift, _refVel);
+                    dev.snetapi.SetHomingShift(axis, _shift, _setTime);
 
 
                     dev.snetapi.StartHoming(axis);
@@ -1517,22 +1508,21 @@ namespace RalvoRio
         {
             int axis = 0;
             int rate = 0;
-            int seq = 0;
-            int[] searchTime = new int[32];
+            int step = 0;
+            int[] homingEvent = new int[32];
             int[] origined = new int[32];
 
             bool _bFlag = false;
             int _axRdy = 0;
 
             CDevice dev = CDevice.GetInstance();
-            int netId = dev.nNetId;
             int axes = dev.qcAxes;
             dev.ptQcHomingTestResult.X = 0;
             dev.ptQcHomingTestResult.Y = 0;
             axis = 0;
             for (; axis < axes; axis++)
             {
-                searchTime[axis] = 0;
+                homingEvent[axis] = 0;
                 origined[axis] = 0;
             }
 
@@ -1549,12 +1539,12 @@ namespace RalvoRio
                         dev.snetapi.GetHomingRate(axis, ref rate);
                         if (rate == 100)
                         {
-                            dev.snetapi.GetHomingResult(axis, ref seq, ref searchTime[axis]);
-                            if (searchTime[axis] != 0)    // the homing event: 1 done, 300 and above an error
+                            dev.snetapi.GetHomingResult(axis, ref step, ref homingEvent[axis]);
+                            if (homingEvent[axis] != 0)    // the homing event: 1 done, 300 and above an error
                             {
                                 origined[axis] = 1;
 
-                                if (searchTime[axis] >= 300)
+                                if (homingEvent[axis] >= 300)
                                     dev.ptQcHomingTestResult.Y = 1;
                             }
                         }

@@ -154,7 +154,6 @@ namespace RalvoRio
         private void timer1_Tick(object sender, EventArgs e)
         {
             CDevice device = CDevice.GetInstance();
-            int nNetId = device.nNetId;
 
             bool pbDone = false;
             int axisNo = 0;
@@ -203,7 +202,6 @@ namespace RalvoRio
         {
             CDevice device = CDevice.GetInstance();
 
-            int nNetId = device.nNetId;
             int nRet = 0;
             int nSamplingCount_ch1 = 0;
             int nSamplingCount_ch2 = 0;
@@ -235,7 +233,6 @@ namespace RalvoRio
         {
             CDevice device = CDevice.GetInstance();
 
-            int nNetId = device.nNetId;
             int nRet = 0;
             int[] nReadData = null;
             nReadData = new int[24];
