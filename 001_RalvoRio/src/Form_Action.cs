@@ -703,7 +703,7 @@ namespace RalvoRio
             }
             do
             {
-                result = ((SnetDevice)device.snetapi).MoveSingle(nAxis, SnetDevice.eSnetMoveType.Scurve, move1);
+                result = device.snetapi.MoveSingle(nAxis, SnetDevice.eSnetMoveType.Scurve, move1);
                 if (result != 0)            // Stop repeating if error occurs
                 {
                     if (nType == 0)
@@ -772,7 +772,7 @@ namespace RalvoRio
                         break;
                     }
                 }
-                result = ((SnetDevice)device.snetapi).MoveSingle(nAxis, SnetDevice.eSnetMoveType.Scurve, move0);
+                result = device.snetapi.MoveSingle(nAxis, SnetDevice.eSnetMoveType.Scurve, move0);
                 if (result != 0)            // Stop repeating if error occurs
                 {
                     if (nType == 0)
@@ -886,7 +886,7 @@ namespace RalvoRio
             {
                 if (_bRepeatType)
                 {
-                    ((SnetDevice)device.snetapi).Reset(i);
+                    device.snetapi.Reset(i);
                 }
                 else
                 {
@@ -1228,7 +1228,7 @@ namespace RalvoRio
             {
                 nHwAxis = device.listSwAxis[i - 1].nHwId;
                 bool bServoOn = false;
-                int nRet = ((SnetDevice)device.snetapi).GetServoOn(nHwAxis, ref bServoOn);
+                int nRet = device.snetapi.GetServoOn(nHwAxis, ref bServoOn);
                 device.CheckCommResult((int)eError.REQUEST_DEVICE, nRet);
                 if (nRet == 0)
                 {

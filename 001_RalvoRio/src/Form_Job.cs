@@ -200,7 +200,6 @@ namespace RalvoRio
                 device.AddLog("Form_Job.SetJobFilePath2INI: " + ex.Message, true);
             }
 
-            FileInfo fileInfo = new FileInfo(strPath);
             try
             {
                 if (!File.Exists(strPath))
@@ -231,7 +230,6 @@ namespace RalvoRio
                 device.AddLog("Form_Job.SetJobFilePath2INI: " + ex.Message, true);
             }
 
-            FileInfo fileInfo = new FileInfo(strPath);
             try
             {
                 if (!File.Exists(strPath))
@@ -265,7 +263,6 @@ namespace RalvoRio
                 device.AddLog("Form_Job.GetJobFilePathFromINI: " + ex.Message, true);
             }
 
-            FileInfo fileInfo = new FileInfo(strPath);
             try
             {
                 if (File.Exists(strPath))
@@ -305,7 +302,6 @@ namespace RalvoRio
                 device.AddLog("Form_Job.GetJobFilePathFromINI: " + ex.Message, true);
             }
 
-            FileInfo fileInfo = new FileInfo(strPath);
             try
             {
                 if (File.Exists(strPath))
@@ -399,24 +395,24 @@ namespace RalvoRio
                         {
                             if (xnListLv3Child.Name.Equals("Command"))
                             {
-                                if (xnListLv3Child.InnerText.Equals("Wait")) step.commandNo = 0;
-                                else if (xnListLv3Child.InnerText.Equals("Loop")) step.commandNo = 1;
-                                else if (xnListLv3Child.InnerText.Equals("MoveSCurve")) step.commandNo = 1000;
-                                else if (xnListLv3Child.InnerText.Equals("MoveTrapezoidal")) step.commandNo = 1001;
-                                else if (xnListLv3Child.InnerText.Equals("MoveVelocity")) step.commandNo = 1002;
-                                else if (xnListLv3Child.InnerText.Equals("MoveSCurveIO")) step.commandNo = 1003;
-                                else if (xnListLv3Child.InnerText.Equals("MoveTrapezoidalIO")) step.commandNo = 1004;
-                                else if (xnListLv3Child.InnerText.Equals("MoveVelocityIO")) step.commandNo = 1005;
+                                if (xnListLv3Child.InnerText.Equals("Wait")) step.commandNo = (int)JobCommand.WAIT;
+                                else if (xnListLv3Child.InnerText.Equals("Loop")) step.commandNo = (int)JobCommand.LOOP;
+                                else if (xnListLv3Child.InnerText.Equals("MoveSCurve")) step.commandNo = (int)JobCommand.MOVE_SCURVE;
+                                else if (xnListLv3Child.InnerText.Equals("MoveTrapezoidal")) step.commandNo = (int)JobCommand.MOVE_TRAPEZOIDAL;
+                                else if (xnListLv3Child.InnerText.Equals("MoveVelocity")) step.commandNo = (int)JobCommand.MOVE_VELOCITY;
+                                else if (xnListLv3Child.InnerText.Equals("MoveSCurveIO")) step.commandNo = (int)JobCommand.MOVE_SCURVE_IO;
+                                else if (xnListLv3Child.InnerText.Equals("MoveTrapezoidalIO")) step.commandNo = (int)JobCommand.MOVE_TRAPEZOIDAL_IO;
+                                else if (xnListLv3Child.InnerText.Equals("MoveVelocityIO")) step.commandNo = (int)JobCommand.MOVE_VELOCITY_IO;
                                 else
                                 {
-                                    step.commandNo = 0;
+                                    step.commandNo = (int)JobCommand.WAIT;
                                     step.delayTime = 1000;
                                 }
                                 strXmlCmd = xnListLv3Child.InnerText;
                             }
                             else if (xnListLv3Child.Name.Contains("Axis"))
                             {
-                                if (step.commandNo >= 1000)     //Move명령...
+                                if (step.commandNo >= (int)JobCommand.MOVE_SCURVE)     //Move명령...
                                 {
                                     if (step.axis == null) step.axis = new List<JobAxis>();
                                     JobAxis ax = new JobAxis();
@@ -493,7 +489,7 @@ namespace RalvoRio
                             }
                             else if (xnListLv3Child.Name.Equals("DelayTime"))
                             {
-                                if (step.commandNo == 0)
+                                if (step.commandNo == (int)JobCommand.WAIT)
                                 {
                                     step.delayTime = Convert.ToInt32(xnListLv3Child.InnerText);
                                     strXmlAxis += "Delay Time : " + xnListLv3Child.InnerText + "msec ";
@@ -501,7 +497,7 @@ namespace RalvoRio
                             }
                             else if (xnListLv3Child.Name.Equals("GoToStepNumber"))
                             {
-                                if (step.commandNo == 1)
+                                if (step.commandNo == (int)JobCommand.LOOP)
                                 {
                                     strXmlAxis += "Go step : " + xnListLv3Child.InnerText + " ";
                                     step.loopCondition.goToStepNo = Convert.ToInt32(xnListLv3Child.InnerText) - 1;
@@ -510,7 +506,7 @@ namespace RalvoRio
                             }
                             else if (xnListLv3Child.Name.Equals("LoopCount"))
                             {
-                                if (step.commandNo == 1)
+                                if (step.commandNo == (int)JobCommand.LOOP)
                                 {
                                     step.loopCondition.count = Convert.ToInt32(xnListLv3Child.InnerText);
                                     if (step.loopCondition.count > 0) strXmlAxis += "Count : " + xnListLv3Child.InnerText + " ";
@@ -701,7 +697,7 @@ namespace RalvoRio
                             move_component.decel = axis.dec;
                             move_component.velocity = axis.feed;
                             move_component.position = axis.pos0;
-                            error = ((SnetDevice)device.snetapi).MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, move_component);
+                            error = device.snetapi.MoveSingle(axis.axisNo, SnetDevice.eSnetMoveType.Scurve, move_component);
                             if (error != 0)
                             {
                                 device.AddLog("Form_Job.ExecuteJobStep: Failed to call eSnetMoveAxisPast(error: " + error.ToString() + ")", true);
@@ -862,21 +858,21 @@ namespace RalvoRio
                     strInitialPath = @"C:\";
                 }
 
-                OpenFileDialog saveFile = new OpenFileDialog();
-                saveFile.Title = "Open SNET job file.";
-                saveFile.InitialDirectory = strInitialPath;
-                saveFile.FileName = "Job";
-                saveFile.Filter = "Vendor SNET Job File (*.job)|*.job";
+                OpenFileDialog openFile = new OpenFileDialog();
+                openFile.Title = "Open SNET job file.";
+                openFile.InitialDirectory = strInitialPath;
+                openFile.FileName = "Job";
+                openFile.Filter = "Vendor SNET Job File (*.job)|*.job";
 
-                DialogResult result = saveFile.ShowDialog();
+                DialogResult result = openFile.ShowDialog();
                 if (result == DialogResult.OK)
                 {
                     toolStripLabelJobStatus.Text = "Open...";
                     toolStripProgressBarJobStatus.Style = ProgressBarStyle.Marquee;
                     this.Cursor = Cursors.WaitCursor;
 
-                    string strFilePath = saveFile.FileName.Replace(saveFile.SafeFileName, "");
-                    string strFileName = saveFile.SafeFileName;
+                    string strFilePath = openFile.FileName.Replace(openFile.SafeFileName, "");
+                    string strFileName = openFile.SafeFileName;
                     try
                     {
                         UpdateJobStepDataFromXml(strFilePath, strFileName);

@@ -114,7 +114,7 @@ namespace RalvoRio
             int nDataType = 0;
             for (int i = 11; i < 13; i++)
             {
-                nRet = ((SnetDevice)device.snetapi).ReadParameter(i, param11);
+                nRet = device.snetapi.ReadParameter(i, param11);
                 device.CheckCommResult(91, nRet);
                 nDataType = 0;
                 for (; nDataType < device.listAxis.Count; nDataType++)
@@ -161,7 +161,7 @@ namespace RalvoRio
             {
                 case 1://sampling scope
                     axisNo = device.listSwAxis[cbAxis.SelectedIndex].nHwId;
-                    ((SnetDevice)device.snetapi).GetMotionDone(axisNo, ref pbDone);
+                    device.snetapi.GetMotionDone(axisNo, ref pbDone);
                     if (pbDone == true)
                     {
                         if (_stepSampling == 1)
@@ -215,7 +215,7 @@ namespace RalvoRio
             int raw_data_count = _rawDataCount;
             int nCurrentVersion = 0;
             int nOldVersion = 0;
-            ((SnetDevice)device.snetapi).GetOsVersion(ref nCurrentVersion, ref nOldVersion);
+            device.snetapi.GetOsVersion(ref nCurrentVersion, ref nOldVersion);
             if (nOldVersion == 10)
             {
                 if (nCurrentVersion > 1027)
@@ -240,7 +240,7 @@ namespace RalvoRio
             int repeatCount = 833;
             int nCurrentVersion = 0;
             int nOldVersion = 0;
-            ((SnetDevice)device.snetapi).GetOsVersion(ref nCurrentVersion, ref nOldVersion);
+            device.snetapi.GetOsVersion(ref nCurrentVersion, ref nOldVersion);
             if (nOldVersion == 10)
             {
                 if (nCurrentVersion > 1027)
