@@ -101,7 +101,7 @@ namespace RalvoRio
                 cbTimeScale.Items.Add(i);
             }
             cbTimeScale.SelectedIndex = 0;
-            device.nStepScope = 0;
+            device.nStepScope = (int)CDefines.eScope.eNone;
         }
 
         private void InitGetParam()
@@ -111,31 +111,31 @@ namespace RalvoRio
             int[] param11 = new int[device.listAxis.Count];
             int nRet = 0;
             //read parameter
-            int nDataType = 0;
+            int nAxis = 0;
             for (int i = 11; i < 13; i++)
             {
                 nRet = device.snetapi.ReadParameter(i, param11);
                 device.CheckCommResult(91, nRet);
-                nDataType = 0;
-                for (; nDataType < device.listAxis.Count; nDataType++)
+                nAxis = 0;
+                for (; nAxis < device.listAxis.Count; nAxis++)
                 {
-                    if (device.listAxis[nDataType].nUse > 0)
+                    if (device.listAxis[nAxis].nUse > 0)
                     {
-                        if (param11[nDataType] == 0)
-                            param11[nDataType] = 1;
+                        if (param11[nAxis] == 0)
+                            param11[nAxis] = 1;
 
                         if (i == 11)
-                            m_dListParam11Data[nDataType] = param11[nDataType];
+                            m_dListParam11Data[nAxis] = param11[nAxis];
                         else
-                            m_dListParam12Data[nDataType] = param11[nDataType];
+                            m_dListParam12Data[nAxis] = param11[nAxis];
                     }
                 }
             }
-            nDataType = 0;
-            for (; nDataType < device.listAxis.Count; nDataType++)
+            nAxis = 0;
+            for (; nAxis < device.listAxis.Count; nAxis++)
             {
-                if (device.listAxis[nDataType].nUse > 0)
-                    m_dListPulseToDistance[nDataType] = m_dListParam11Data[nDataType] / m_dListParam12Data[nDataType];
+                if (device.listAxis[nAxis].nUse > 0)
+                    m_dListPulseToDistance[nAxis] = m_dListParam11Data[nAxis] / m_dListParam12Data[nAxis];
 
             }
         }
@@ -159,7 +159,7 @@ namespace RalvoRio
             int axisNo = 0;
             switch (device.nStepScope)
             {
-                case 1://sampling scope
+                case (int)CDefines.eScope.eSamplingStart://sampling scope
                     axisNo = device.listSwAxis[cbAxis.SelectedIndex].nHwId;
                     device.snetapi.GetMotionDone(axisNo, ref pbDone);
                     if (pbDone == true)
@@ -175,7 +175,7 @@ namespace RalvoRio
                     if (_stepSampling == 2)
                         GetScopeSampling();
                     break;
-                case 2://get scope data
+                case (int)CDefines.eScope.eGetDataStart://get scope data
                     System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
                     GetScopeData();
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -183,7 +183,7 @@ namespace RalvoRio
                     if (_stepSampling != 0)
                         _stepSampling = 0;
                     break;
-                case 3://write scope data
+                case (int)CDefines.eScope.eMakeDataStart://write scope data
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
                     WriteScopeData();
                     System.Windows.Forms.Cursor.Current = Cursors.Default;
@@ -191,7 +191,7 @@ namespace RalvoRio
                     if (_stepSampling != 0)
                         _stepSampling = 0;
                     break;
-                case 4://draw scope
+                case (int)CDefines.eScope.eDrawScope://draw scope
                     Task taskDrawScope = DrawScope();
                     if (_stepSampling != 0)
                         _stepSampling = 0;
@@ -225,7 +225,7 @@ namespace RalvoRio
             }
             if (nSamplingCount_ch1 >= raw_data_count)
             {
-                device.nStepScope = 2;
+                device.nStepScope = (int)CDefines.eScope.eGetDataStart;
                 _stepSampling = 0;
             }
         }
@@ -267,7 +267,7 @@ namespace RalvoRio
                 }
                 m_nScopeDataSetCount++;
                 if (m_nScopeDataSetCount >= repeatCount)
-                    device.nStepScope = 3;
+                    device.nStepScope = (int)CDefines.eScope.eMakeDataStart;
             }
         }
 
@@ -295,7 +295,7 @@ namespace RalvoRio
                     }
                 }
                 outputFile.Close();
-                device.nStepScope =4;
+                device.nStepScope = (int)CDefines.eScope.eDrawScope;
             }
         }
 
@@ -303,7 +303,7 @@ namespace RalvoRio
         {
             CDevice device = CDevice.GetInstance();
             System.Windows.Forms.Cursor.Current = Cursors.WaitCursor;
-            device.nStepScope = 5;
+            device.nStepScope = (int)CDefines.eScope.eDrawScopeInside;
 
             try
             {
@@ -336,7 +336,7 @@ namespace RalvoRio
             finally
             {
                 System.Windows.Forms.Cursor.Current = Cursors.Default;
-                device.nStepScope = 0;
+                device.nStepScope = (int)CDefines.eScope.eNone;
             }
         }
 
@@ -373,12 +373,12 @@ namespace RalvoRio
         private void MakeScopeRawData(double dPosCmd, double dPosCur, double dState0, double dState1)
         {
             StScopeData temp = new StScopeData();
-            double dDevide = 1;
+            double dDivide = 1;
             temp.dPosCmd = dPosCmd;
             temp.dPosCur = dPosCur;
             temp.dPosGap = dPosCmd - dPosCur;
-            temp.dVelCmd = (dPosCmd - m_dPosCmdPrev) / (dDevide * m_nTimeScale) * 60;
-            temp.dVelCur = (dPosCur - m_dPosCurPrev) / (dDevide * m_nTimeScale) * 60;
+            temp.dVelCmd = (dPosCmd - m_dPosCmdPrev) / (dDivide * m_nTimeScale) * 60;
+            temp.dVelCur = (dPosCur - m_dPosCurPrev) / (dDivide * m_nTimeScale) * 60;
             temp.dVelGap = temp.dVelCmd - temp.dVelCur;
             if (m_nScopeTimeCount == 0)
             {
@@ -386,7 +386,7 @@ namespace RalvoRio
                 temp.dVelCur = 0;
                 temp.dVelGap = 0;
             }
-            temp.dTime = dDevide * m_nTimeScale * m_nScopeTimeCount;
+            temp.dTime = dDivide * m_nTimeScale * m_nScopeTimeCount;
             temp.dState0 = dState0;
             temp.dState1 = dState1;
             m_queScopeData.Enqueue(temp);
@@ -409,7 +409,7 @@ namespace RalvoRio
             m_nScopeDataSetCount=0;
             m_nScopeTimeCount = 0;
             m_queScopeData.Clear();
-            device.nStepScope = 1;
+            device.nStepScope = (int)CDefines.eScope.eSamplingStart;
             _stepSampling = 0;
             lbSamplingNo.Text = "0";
         }
@@ -448,7 +448,7 @@ namespace RalvoRio
             CDevice device = CDevice.GetInstance();
             switch (device.nStepScope)
             {
-                case 0:
+                case (int)CDefines.eScope.eNone:
                     if (lbStep.Text != "none")
                     {
                         lbStep.Text = "none";
@@ -461,7 +461,7 @@ namespace RalvoRio
                             btnSaveFile.Enabled = true;
                     }
                     break;
-                case 1:
+                case (int)CDefines.eScope.eSamplingStart:
                     if (lbStep.Text != "sampling")
                     {
                         lbStep.Text = "sampling";
@@ -474,15 +474,15 @@ namespace RalvoRio
                             btnSaveFile.Enabled = false;
                     }
                     break;
-                case 2:
+                case (int)CDefines.eScope.eGetDataStart:
                     if (lbStep.Text != "get data")
                         lbStep.Text = "get data";
                     break;
-                case 3:
+                case (int)CDefines.eScope.eMakeDataStart:
                     if (lbStep.Text != "make data")
                         lbStep.Text = "make data";
                     break;
-                case 4:
+                case (int)CDefines.eScope.eDrawScope:
                     if (lbStep.Text != "draw scope")
                         lbStep.Text = "draw scope";
                     break;
@@ -505,7 +505,7 @@ namespace RalvoRio
 
             }
             //graph rough도 닫아줌.
-            Form fr = Application.OpenForms["Form_GraphRough"] as Form;
+            Form fr = Application.OpenForms["Form_GraphRough"];
             if (fr != null)
                 fr.Close();
 
@@ -526,7 +526,7 @@ namespace RalvoRio
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            Form fr = Application.OpenForms["Form_GraphRough"] as Form;
+            Form fr = Application.OpenForms["Form_GraphRough"];
             if (fr == null)
             {
                 Form_GraphRough fmGraphRough = new Form_GraphRough();
