@@ -56,7 +56,7 @@ namespace Emotion
     public enum sneterrors
     {
         SNetGetLoopback = 60,
-        SNetSetGLoopback,
+        SNetSetLoopback,
         SNetSetCaptureConfig,
         SNetGetCaptureConfig,
         SNetStartCapture,

@@ -42,7 +42,7 @@ namespace RalvoRio
                 try
                 {
                     gridECATStatus.Rows.Add(temp);
-                    gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.No].Value = string.Format($"{i}");
+                    gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.No].Value = $"{i}";
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.FixedAddr].Value = 0;
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.LogicalStartAddr].Value = 0;
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Value = 0;
@@ -85,39 +85,39 @@ namespace RalvoRio
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.No].Value = "Slave " + i.ToString();
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.FixedAddr].Value = fixedAddress[i].ToString() + " (0x" + fixedAddress[i].ToString("X") + ")";
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.LogicalStartAddr].Value = logicalAddress[i].ToString() + " (0x" + logicalAddress[i].ToString("X") + ")";
-                    string aa = "";
+                    string strAlStatus = "";
                     switch (alStatus[i])
                     {
                         case 0:
-                            aa = "None (0)";
+                            strAlStatus = "None (0)";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.Black;
                             break;
                         case 1:
-                            aa = "Init (1)";
+                            strAlStatus = "Init (1)";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.OrangeRed;
                             break;
                         case 2:
-                            aa = "Pre-Operational (2)";
+                            strAlStatus = "Pre-Operational (2)";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.Navy;
                             break;
                         case 3:
-                            aa = "Bootstrap (3)";
+                            strAlStatus = "Bootstrap (3)";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.Red;
                             break;
                         case 4:
-                            aa = "Safe-Operational (4)";
+                            strAlStatus = "Safe-Operational (4)";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.DarkGreen;
                             break;
                         case 8:
-                            aa = "Operational (8)";
+                            strAlStatus = "Operational (8)";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.Blue;
                             break;
                         default:
-                            aa = "Unknown";
+                            strAlStatus = "Unknown";
                             gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Style.ForeColor = Color.DarkGray;
                             break;
                     }
-                    gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Value = aa;
+                    gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatus].Value = strAlStatus;
                     gridECATStatus.Rows[i].Cells[(int)GridColumnIndexStatus.AlStatusCode].Value = alStatusCode[i];
                 }
                 catch (Exception e)

@@ -165,16 +165,16 @@ namespace RalvoRio
                 bool bOn = false;
                 int nRet = dev.snetapi.GetLoopback(axis, ref bOn);
                 dev.CheckCommResult((int)Emotion.sneterrors.SNetGetLoopback, nRet);
-                DataGridViewCheckBoxCell listbox = (DataGridViewCheckBoxCell)gridLoopback.Rows[row].Cells[1];
+                DataGridViewCheckBoxCell cellLoopback = (DataGridViewCheckBoxCell)gridLoopback.Rows[row].Cells[1];
 
                 if (bOn)
                 {
-                    listbox.Value = true;
+                    cellLoopback.Value = true;
                     dev.listSwAxis[row].nLoopback = 1;
                 }
                 else
                 {
-                    listbox.Value = false;
+                    cellLoopback.Value = false;
                     dev.listSwAxis[row].nLoopback = 0;
                 }
 
@@ -286,7 +286,7 @@ namespace RalvoRio
                     if (dev.listSwAxis[idx].nLoopback != 1)
                     {
                         int nRet = dev.snetapi.SetLoopback(axis, true);
-                        dev.CheckCommResult((int)Emotion.sneterrors.SNetSetGLoopback, nRet);
+                        dev.CheckCommResult((int)Emotion.sneterrors.SNetSetLoopback, nRet);
 
                         bool bRead = false;
                         nRet = dev.snetapi.GetLoopback(axis, ref bRead);
@@ -301,7 +301,7 @@ namespace RalvoRio
                     if (dev.listSwAxis[idx].nLoopback != (int)eBool.False )
                     {
                         int nRet = dev.snetapi.SetLoopback(axis, false);
-                        dev.CheckCommResult((int)Emotion.sneterrors.SNetSetGLoopback, nRet);
+                        dev.CheckCommResult((int)Emotion.sneterrors.SNetSetLoopback, nRet);
 
                         bool bRead = false;
                         nRet = dev.snetapi.GetLoopback(axis, ref bRead);
@@ -441,24 +441,24 @@ namespace RalvoRio
             CDevice dev = CDevice.GetInstance();
             m_ptListCapturePosition.Clear();
 
-            int riserCaptureCount = Convert.ToInt32(lbRising.Text);
+            int riseCaptureCount = Convert.ToInt32(lbRising.Text);
             int fallCaptureCount = Convert.ToInt32(lbFalling.Text);
 
-            int counts = riserCaptureCount > fallCaptureCount ? riserCaptureCount : fallCaptureCount;
+            int counts = riseCaptureCount > fallCaptureCount ? riseCaptureCount : fallCaptureCount;
 
             for(int idx = 0; idx < counts; idx++ )
             {
                 int nRet = 0;
 
-                int raising   = 0;
+                int rising   = 0;
                 int falling   = 0;
 
-                nRet = dev.snetapi.GetCapturePosition(m_nSetChannel, idx, ref raising, ref falling);
+                nRet = dev.snetapi.GetCapturePosition(m_nSetChannel, idx, ref rising, ref falling);
 
                 dev.CheckCommResult((int)Emotion.sneterrors.SNetGetCapturePosition, nRet);
 
                 Point point = new Point();
-                if (riserCaptureCount < counts && idx == counts - 1) point.X = 0; else point.X = raising;
+                if (riseCaptureCount < counts && idx == counts - 1) point.X = 0; else point.X = rising;
                 if (fallCaptureCount < counts && idx == counts - 1) point.Y = 0; else point.Y = falling;
 
                 m_ptListCapturePosition.Add(point);
@@ -494,10 +494,10 @@ namespace RalvoRio
                     {
                         sw.WriteLine("no,rising_position,falling_position");
 
-                        int riserCaptureCount = Convert.ToInt32(lbRising.Text);
+                        int riseCaptureCount = Convert.ToInt32(lbRising.Text);
                         int fallCaptureCount = Convert.ToInt32(lbFalling.Text);
 
-                        int counts = riserCaptureCount > fallCaptureCount ? riserCaptureCount : fallCaptureCount;
+                        int counts = riseCaptureCount > fallCaptureCount ? riseCaptureCount : fallCaptureCount;
 
 
                         for (int idx = 0; idx < counts && idx < m_ptListCapturePosition.Count; idx++)   // the positions read

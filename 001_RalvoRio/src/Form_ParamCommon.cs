@@ -90,7 +90,6 @@ namespace RalvoRio
             }
 
             // column count
-            int ctxt = 2;
             for (i = 0; i < _dataColCount; i++)
             {
                 DataGridViewColumn column = new DataGridViewColumn();
@@ -102,7 +101,7 @@ namespace RalvoRio
                 column.SortMode = DataGridViewColumnSortMode.NotSortable;
                 column.AutoSizeMode = DataGridViewAutoSizeColumnMode.DisplayedCells;
                 column.CellTemplate = new DataGridViewTextBoxCell();
-                gridCommonParamList.Columns.Insert(ctxt, column);
+                gridCommonParamList.Columns.Insert(_dataStartColNo, column);
             }
         }
 

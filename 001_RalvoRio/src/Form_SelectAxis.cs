@@ -641,7 +641,7 @@ namespace RalvoRio
             List<string> listSv_Ready = new List<string>();
             List<string> listSv_Alarm = new List<string>();
             List<string> listSv_ON = new List<string>();
-            List<string> listSensor_Limit_Mius = new List<string>();
+            List<string> listSensor_Limit_Minus = new List<string>();
             List<string> listSensor_Limit_Plus = new List<string>();
             List<string> listSensor_Origin = new List<string>();
             List<string> listInreach_Pulse = new List<string>();
@@ -677,7 +677,7 @@ namespace RalvoRio
                         else if (nIndexNo == 41) listSv_Ready.Add(Convert.ToString(str_[i]));
                         else if (nIndexNo == 43) listSv_Alarm.Add(Convert.ToString(str_[i]));
                         else if (nIndexNo == 45) listSv_ON.Add(Convert.ToString(str_[i]));
-                        else if (nIndexNo == 46) listSensor_Limit_Mius.Add(Convert.ToString(str_[i]));
+                        else if (nIndexNo == 46) listSensor_Limit_Minus.Add(Convert.ToString(str_[i]));
                         else if (nIndexNo == 47) listSensor_Limit_Plus.Add(Convert.ToString(str_[i]));
                         else if (nIndexNo == 70) listSensor_Origin.Add(Convert.ToString(str_[i]));
                         else if (nIndexNo == 71) listInreach_Pulse.Add(Convert.ToString(str_[i]));
@@ -950,7 +950,7 @@ namespace RalvoRio
                     str = xeBase.Element(strFind).Value;
                     strFind = "P046";
                     str = xeBase.Element(strFind).Value;
-                    xeBase.Element(strFind).SetValue(listSensor_Limit_Mius[nChoseCount]);
+                    xeBase.Element(strFind).SetValue(listSensor_Limit_Minus[nChoseCount]);
                     str = xeBase.Element(strFind).Value;
                     strFind = "P047";
                     str = xeBase.Element(strFind).Value;
