@@ -472,7 +472,7 @@ namespace RalvoRio
             }
         }
         /// <summary>
-        /// 반복 동작 설정2
+        /// 컨트롤러 반복 동작 설정
         /// </summary>
         /// <param name="axisNo"></param>
         private void SetDeviceRepeatInfo(int ax,int endless)
@@ -607,7 +607,7 @@ namespace RalvoRio
             }
         }
     /// <summary>
-    /// 무한 반복 동작2
+    /// 컨트롤러 반복 동작 시작
     /// </summary>
     /// <param name="axisNo"></param>
     private void StartDeviceRepeatMove(int ax,int endless)
@@ -675,8 +675,7 @@ namespace RalvoRio
         /// <param name="param"></param>
         private void ThreadRepeatMoveAxis(Object param)
         {
-            System.Array arg = new Object[2];
-            arg = (System.Array)param;
+            System.Array arg = (System.Array)param;
             int result = 0;
             CDevice device = CDevice.GetInstance();
             int nAxis = System.Convert.ToInt32(arg.GetValue(0));
@@ -728,9 +727,9 @@ namespace RalvoRio
                 }
                 Thread.Sleep(200);
                 if (nType == 0)
-                    bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                    bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                 else
-                    bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                    bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                 while (!bCheckExit)
                 {
                     if (!device.listSwAxis[nAxis].stStatus.bMoving)
@@ -738,9 +737,9 @@ namespace RalvoRio
                         break;
                     }
                     if (nType == 0)
-                        bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                        bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                     else
-                        bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                        bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                     Thread.Sleep(10);
                 }
                 if (nType == 0)
@@ -797,9 +796,9 @@ namespace RalvoRio
                 }
                 Thread.Sleep(200);
                 if (nType == 0)
-                    bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                    bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                 else
-                    bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                    bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                 while (!bCheckExit)
                 {
                     if (!device.listSwAxis[nAxis].stStatus.bMoving)
@@ -807,9 +806,9 @@ namespace RalvoRio
                         break;
                     }
                     if (nType == 0)
-                        bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                        bCheckExit = _repeatAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                     else
-                        bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag ? true : false; // 중지 상태 체크
+                        bCheckExit = _repeatInfiniteAxisList[nAxis].ThreadRepeatExitFlag; // 중지 상태 체크
                     Thread.Sleep(10);
                 }
                 if (nType == 0)
@@ -878,7 +877,7 @@ namespace RalvoRio
             CDevice device = CDevice.GetInstance();
             int nDeviceId = device.nDeviceId;
             int nSwAxisCnt = 8;
-            if (nDeviceId == 10 || nDeviceId == 11)  // DEVICE_EC20_2CH에서 10, 11
+            if (nDeviceId == CDefines.snetP || nDeviceId == CDefines.snetEmdL2k)  // DEVICE_EC20_2CH에서 10, 11
                 nSwAxisCnt = 8; // Motion board 축번호를 0 - 7 까지만 사용
             else
                 nSwAxisCnt = 32;  // Soft axis number는 0 - 31
@@ -1092,21 +1091,21 @@ namespace RalvoRio
                     foreach (AxisData axis in actionAxisDataList[e.RowIndex])
                     {
                         int colIndex = e.ColumnIndex - 1;
-                        (device.listSwAxis[colIndex].nDwellTime) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        device.listSwAxis[colIndex].nDwellTime = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     }
                     break;
                 case (int)eActionAxisGridRowIndex.SlowStopDecel:
                     foreach (AxisData axis in actionAxisDataList[e.RowIndex])
                     {
                         int colIndex = e.ColumnIndex - 1;
-                        (device.listSwAxis[colIndex].nSlowStopDecel) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        device.listSwAxis[colIndex].nSlowStopDecel = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     }
                     break;
                 case (int)eActionAxisGridRowIndex.AlarmClearOn:
                     foreach (AxisData axis in actionAxisDataList[e.RowIndex])
                     {
                         int colIndex = e.ColumnIndex - 1;
-                        (device.listSwAxis[colIndex].nAlarmClearOn) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                        device.listSwAxis[colIndex].nAlarmClearOn = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                     }
                     break;
             }
@@ -1140,7 +1139,6 @@ namespace RalvoRio
             }
             //Movie data setting end
             //모드에 등록된 이벤트 실행
-            CIni globalConfigFile = new CIni();
             i = 0;
             switch (e.RowIndex)
             {
@@ -1262,21 +1260,21 @@ namespace RalvoRio
                         foreach (AxisData axis in actionAxisDataList[e.RowIndex])
                         {
                             int colIndex = e.ColumnIndex - 1;
-                            (device.listSwAxis[colIndex].nDwellTime) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                            device.listSwAxis[colIndex].nDwellTime = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         }
                         break;
                     case (int)eActionAxisGridRowIndex.SlowStopDecel:
                         foreach (AxisData axis in actionAxisDataList[e.RowIndex])
                         {
                             int colIndex = e.ColumnIndex - 1;
-                            (device.listSwAxis[colIndex].nSlowStopDecel) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                            device.listSwAxis[colIndex].nSlowStopDecel = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         }
                         break;
                     case (int)eActionAxisGridRowIndex.AlarmClearOn:
                         foreach (AxisData axis in actionAxisDataList[e.RowIndex])
                         {
                             int colIndex = e.ColumnIndex - 1;
-                            (device.listSwAxis[colIndex].nAlarmClearOn) = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                            device.listSwAxis[colIndex].nAlarmClearOn = Convert.ToInt32(gridActionAxis.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
                         }
                         break;
                 }
