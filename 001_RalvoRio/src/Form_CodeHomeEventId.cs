@@ -36,7 +36,7 @@ namespace RalvoRio
 
                 if (j == 1)
                 {
-                    col.HeaderText = string.Format("description");
+                    col.HeaderText = "description";
                     col.MinimumWidth = 380;
                 }
                 col.HeaderCell.Style.Alignment = DataGridViewContentAlignment.MiddleCenter;

@@ -45,8 +45,8 @@ namespace RalvoRio
                 cbEncoderAx.Items.Add(string.Format("axis_{0}", axis));
             }
 
-            cbCapturePort.Items.Add(string.Format("port_0"));
-            cbCapturePort.Items.Add(string.Format("port_1"));
+            cbCapturePort.Items.Add("port_0");
+            cbCapturePort.Items.Add("port_1");
             cbEncoderAx.SelectedIndex = 0;
             cbCapturePort.SelectedIndex = 0;
 

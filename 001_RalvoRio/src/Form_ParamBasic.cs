@@ -533,8 +533,8 @@ namespace RalvoRio
                 for (int i = 0; i < 32; i++)
                 {
                     key = string.Format("AXIS_{0}", i);
-                    value1 = string.Format("use");
-                    value2 = string.Format("0");
+                    value1 = "use";
+                    value2 = "0";
                     ini.WriteUserIniFile((int)ENUM_INI_TYPE.Basic, key, value1, value2);
                 }
 
@@ -570,10 +570,10 @@ namespace RalvoRio
                                 write += listItem.data; // & ini data  swAxis ini for setting
 
                                 key = string.Format("AXIS_{0}", listItem.axisNo);
-                                value1 = string.Format("name");
+                                value1 = "name";
                                 value2 = device.listAxis[listItem.axisNo].strName;
                                 ini.WriteUserIniFile((int)ENUM_INI_TYPE.Basic, key, value1, value2);
-                                value1 = string.Format("use");
+                                value1 = "use";
                                 value2 = device.listAxis[listItem.axisNo].nUse.ToString();
                                 ini.WriteUserIniFile((int)ENUM_INI_TYPE.Basic, key, value1, value2);
 
@@ -718,8 +718,8 @@ namespace RalvoRio
                 for (int i = 0; i < 32; i++)
                 {
                     key = string.Format("AXIS_{0}", i);
-                    value1 = string.Format("use");
-                    value2 = string.Format("0");
+                    value1 = "use";
+                    value2 = "0";
                     ini.WriteUserIniFile((int)ENUM_INI_TYPE.Basic, key, value1, value2);
                 }
 
@@ -749,10 +749,10 @@ namespace RalvoRio
                                 paramVal[nAxis] = listItems[nCol - (int)ParamGridColumnIndex.AxisData].data;
 
                                 key = string.Format("AXIS_{0}", device.listAxis[nAxis].nHwId);
-                                value1 = string.Format("name");
+                                value1 = "name";
                                 value2 = device.listAxis[nAxis].strName;
                                 ini.WriteUserIniFile((int)ENUM_INI_TYPE.Basic, key, value1, value2);
-                                value1 = string.Format("use");
+                                value1 = "use";
                                 value2 = device.listAxis[nAxis].nUse.ToString();
                                 ini.WriteUserIniFile((int)ENUM_INI_TYPE.Basic, key, value1, value2);
 

@@ -430,7 +430,7 @@ namespace RalvoRio
                 if (saveFile.FileName != "")
                 {
                     string sSaveFile = saveFile.FileName;
-                    string sSrcFile = string.Format("scope/temp_scope.csv");
+                    string sSrcFile = "scope/temp_scope.csv";
                     try
                     {
                         File.Copy(sSrcFile, sSaveFile, true);

@@ -16,7 +16,7 @@ namespace RalvoRio
     public partial class Form_SelectAxis : Form
     {
         internal int m_nMaxSelectAxisGridCol = 2;
-        internal int _maxConfigIpv4CridCol = 1;
+        internal int _maxConfigIpv4GridCol = 1;
         internal int _maxConfigIpv4GridRow = 4;
         internal int _maxConfigIpv4GridIndexId = 15;
 
@@ -50,10 +50,10 @@ namespace RalvoRio
         {
             int i = 0;
             int j = 1;
-            String strConfigIpv4_ = String.Format("192");
+            String strConfigIpv4_ = "192";
 
 
-            for (j = 0; j < _maxConfigIpv4CridCol; j++)
+            for (j = 0; j < _maxConfigIpv4GridCol; j++)
             {
                 DataGridViewColumn column = new DataGridViewColumn();
                 column.Name = "ConfigIpv4" + column.ToString();
@@ -248,14 +248,14 @@ namespace RalvoRio
         private void checkBox1_CheckedChanged(object sender, EventArgs e)
         {
             CDevice mDevice = CDevice.GetInstance();
-            int bCheckValue = 0;
+            int nCheckValue = 0;
 
-            if (checkBox1.Checked) bCheckValue = 1;
-            else bCheckValue = 0;
+            if (checkBox1.Checked) nCheckValue = 1;
+            else nCheckValue = 0;
 
             for(int i=0; i<mDevice.listAxis.Count; i++)
             {
-                gridSelectAxis.Rows[i].Cells[1].Value = bCheckValue == 1;
+                gridSelectAxis.Rows[i].Cells[1].Value = nCheckValue == 1;
             }
 
 
@@ -290,10 +290,10 @@ namespace RalvoRio
 
         private void button1_Click_1(object sender, EventArgs e)
         {
-            gridConfigIpv4.Rows[0].Cells[1].Value = string.Format("192");
-            gridConfigIpv4.Rows[1].Cells[1].Value = string.Format("168");
-            gridConfigIpv4.Rows[2].Cells[1].Value = string.Format("240");
-            gridConfigIpv4.Rows[3].Cells[1].Value = string.Format("1");
+            gridConfigIpv4.Rows[0].Cells[1].Value = "192";
+            gridConfigIpv4.Rows[1].Cells[1].Value = "168";
+            gridConfigIpv4.Rows[2].Cells[1].Value = "240";
+            gridConfigIpv4.Rows[3].Cells[1].Value = "1";
         }
 
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
