@@ -720,14 +720,6 @@ namespace RalvoRio
             xelments[0].Element("NetId").SetValue(nNetId.ToString());
             xelments[0].Element("MaxAxis").SetValue(nMaxAxis.ToString());
 
-            int[] ai_Homming_ON = new int[32];
-            int[] ai_OLP_PulseMode = new int[32];
-            int[] ai_Pulse_Polarity = new int[32];
-            int[] ai_OLP_Encoder_PPR = new int[32];
-            int[] ai_OLP_Encoder_QDF = new int[32];
-            int[] ai_OLP_Encoder_Reverse = new int[32];
-            int[] ai_OLP_Overload = new int[32];
-
             xelments = xdoc.Root.XPathSelectElements("//Vendor//Operation//Axes//Axis").ToList();
 
             int nLoopCount = 0;
@@ -1035,14 +1027,6 @@ namespace RalvoRio
             xelments[0].Element("Ipv4_2").SetValue(nIpv4_2.ToString());
             xelments[0].Element("Ipv4_3").SetValue(nIpv4_3.ToString());
             xelments[0].Element("NetId").SetValue(nNetId.ToString());
-
-            int[] ai_Homming_ON = new int[32];
-            int[] ai_OLP_PulseMode = new int[32];
-            int[] ai_Pulse_Polarity = new int[32];
-            int[] ai_OLP_Encoder_PPR = new int[32];
-            int[] ai_OLP_Encoder_QDF = new int[32];
-            int[] ai_OLP_Encoder_Reverse = new int[32];
-            int[] ai_OLP_Overload = new int[32];
 
             xelments = xdoc.Root.XPathSelectElements("//Vendor//Operation//Axes//Axis").ToList();
 
@@ -1535,30 +1519,30 @@ namespace RalvoRio
 
                 XDocument xdoc = XDocument.Load(strFile);
 
-                int[] ai_Homming_ON = new int[32];
-                int[] ai_OLP_PulseMode = new int[32];
-                int[] ai_Pulse_Polarity = new int[32];
-                int[] ai_OLP_Encoder_PPR = new int[32];
-                int[] ai_OLP_Encoder_QDF = new int[32];
-                int[] ai_OLP_Encoder_Reverse = new int[32];
-                int[] ai_OLP_Overload = new int[32];
-                int[] ai_OLP_OverspeedP = new int[32];
-                int[] ai_OLP_OverspeedN = new int[32];
-                int[] ai_OLP_OverspeedPOpen = new int[32];
-                int[] ai_OLP_OverspeedPClose = new int[32];
-                int[] ai_OLP_OverspeedNOpen = new int[32];
-                int[] ai_OLP_OverspeedNClose = new int[32];
-                int[] ai_OLP_Hold_Counter = new int[32];
-                int[] ai_OLP_Hold_Limit = new int[32];
-                int[] ai_OLP_Follow_OValue_M = new int[32];
-                int[] ai_OLP_Follow_OValue_P = new int[32];
-                int[] ai_OLP_Follow_LValue = new int[32];
-                int[] ai_OLP_Follow_ZC_Error = new int[32];
-                int[] ai_OLP_Argument = new int[32];
-                int[] ai_OLP_ErrorCode = new int[32];
-                int[] ai_InposRange = new int[32];
-                int[] ai_InposOffset = new int[32];
-                int[] ai_InposTimeout = new int[32];
+                int[] ai_ControlHz = new int[32];
+                int[] ai_ControlSignal = new int[32];
+                int[] ai_PulseFormat = new int[32];
+                int[] ai_CommandRotation = new int[32];
+                int[] ai_DistanceRotation = new int[32];
+                int[] ai_FeedbackCommand = new int[32];
+                int[] ai_MotorDirection = new int[32];
+                int[] ai_EncoderPhase = new int[32];
+                int[] ai_EncoderType = new int[32];
+                int[] ai_MaxSpeed = new int[32];
+                int[] ai_ResetDecTime = new int[32];
+                int[] ai_PlusSwLimit = new int[32];
+                int[] ai_MinusSwLimit = new int[32];
+                int[] ai_RunFollowingError = new int[32];
+                int[] ai_IdleFollowingError = new int[32];
+                int[] ai_SvReady = new int[32];
+                int[] ai_SvAlarm = new int[32];
+                int[] ai_SvOn = new int[32];
+                int[] ai_SensorLimitNegative = new int[32];
+                int[] ai_SensorLimitPositive = new int[32];
+                int[] ai_SensorOrigin = new int[32];
+                int[] ai_InPositionPulse = new int[32];
+                int[] ai_InPositionTime = new int[32];
+                int[] ai_InPositionTimeOut = new int[32];
 
                 #region Operation Data
 
@@ -1679,30 +1663,30 @@ namespace RalvoRio
                     int nAxisId = int.Parse(xelment.Element("HwId").Value);
                     if (int.Parse(xelment.Element("Use").Value) == 1)
                     {
-                        ai_Homming_ON[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P001").Value);
-                        ai_OLP_PulseMode[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P002").Value);
-                        ai_Pulse_Polarity[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P003").Value);
-                        ai_OLP_Encoder_PPR[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P010").Value);
-                        ai_OLP_Encoder_QDF[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P011").Value);
-                        ai_OLP_Encoder_Reverse[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P012").Value);
-                        ai_OLP_Overload[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P013").Value);
-                        ai_OLP_OverspeedP[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P014").Value);
-                        ai_OLP_OverspeedN[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P015").Value);
-                        ai_OLP_OverspeedPOpen[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P020").Value);
-                        ai_OLP_OverspeedPClose[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P021").Value);
-                        ai_OLP_OverspeedNOpen[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P030").Value);
-                        ai_OLP_OverspeedNClose[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P031").Value);
-                        ai_OLP_Hold_Counter[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P032").Value);
-                        ai_OLP_Hold_Limit[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P033").Value);
-                        ai_OLP_Follow_OValue_M[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P040").Value);
-                        ai_OLP_Follow_OValue_P[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P041").Value);
-                        ai_OLP_Follow_LValue[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P043").Value);
-                        ai_OLP_Follow_ZC_Error[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P045").Value);
-                        ai_OLP_Argument[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P046").Value);
-                        ai_OLP_ErrorCode[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P047").Value);
-                        ai_InposRange[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P070").Value);
-                        ai_InposOffset[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P071").Value);
-                        ai_InposTimeout[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P072").Value);
+                        ai_ControlHz[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P001").Value);
+                        ai_ControlSignal[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P002").Value);
+                        ai_PulseFormat[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P003").Value);
+                        ai_CommandRotation[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P010").Value);
+                        ai_DistanceRotation[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P011").Value);
+                        ai_FeedbackCommand[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P012").Value);
+                        ai_MotorDirection[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P013").Value);
+                        ai_EncoderPhase[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P014").Value);
+                        ai_EncoderType[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P015").Value);
+                        ai_MaxSpeed[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P020").Value);
+                        ai_ResetDecTime[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P021").Value);
+                        ai_PlusSwLimit[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P030").Value);
+                        ai_MinusSwLimit[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P031").Value);
+                        ai_RunFollowingError[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P032").Value);
+                        ai_IdleFollowingError[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P033").Value);
+                        ai_SvReady[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P040").Value);
+                        ai_SvAlarm[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P041").Value);
+                        ai_SvOn[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P043").Value);
+                        ai_SensorLimitNegative[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P045").Value);
+                        ai_SensorLimitPositive[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P046").Value);
+                        ai_SensorOrigin[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P047").Value);
+                        ai_InPositionPulse[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P070").Value);
+                        ai_InPositionTime[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P071").Value);
+                        ai_InPositionTimeOut[nAxisId] = int.Parse(xelment.Element("BasicParameter").Element("P072").Value);
                     }
                 }
 
@@ -1737,7 +1721,7 @@ namespace RalvoRio
                 str3 = "1,Control Hz,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_Homming_ON[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_ControlHz[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1745,7 +1729,7 @@ namespace RalvoRio
                 str3 = "2,Control Signal,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_PulseMode[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_ControlSignal[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1753,7 +1737,7 @@ namespace RalvoRio
                 str3 = "3,Pulse Format,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_Pulse_Polarity[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_PulseFormat[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1761,7 +1745,7 @@ namespace RalvoRio
                 str3 = "10,Command / Rotation,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Encoder_PPR[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_CommandRotation[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1769,7 +1753,7 @@ namespace RalvoRio
                 str3 = "11,Distance / Rotation,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Encoder_QDF[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_DistanceRotation[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1777,7 +1761,7 @@ namespace RalvoRio
                 str3 = "12,Feedback / Command,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Encoder_Reverse[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_FeedbackCommand[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1785,7 +1769,7 @@ namespace RalvoRio
                 str3 = "13,Motor Direction,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Overload[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_MotorDirection[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1793,7 +1777,7 @@ namespace RalvoRio
                 str3 = "14,Encoder Phase,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_OverspeedP[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_EncoderPhase[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1801,7 +1785,7 @@ namespace RalvoRio
                 str3 = "15,Encoder Type,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_OverspeedN[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_EncoderType[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1809,7 +1793,7 @@ namespace RalvoRio
                 str3 = "20,Max Speed,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_OverspeedPOpen[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_MaxSpeed[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1817,7 +1801,7 @@ namespace RalvoRio
                 str3 = "21,Reset Dec.Time,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_OverspeedPClose[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_ResetDecTime[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1825,7 +1809,7 @@ namespace RalvoRio
                 str3 = "30,Plus SW Limit,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_OverspeedNOpen[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_PlusSwLimit[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1833,7 +1817,7 @@ namespace RalvoRio
                 str3 = "31,Minus SW Limit,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_OverspeedNClose[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_MinusSwLimit[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1841,7 +1825,7 @@ namespace RalvoRio
                 str3 = "32,1th Following Error,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Hold_Counter[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_RunFollowingError[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1849,7 +1833,7 @@ namespace RalvoRio
                 str3 = "33,2th Following Error,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Hold_Limit[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_IdleFollowingError[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1857,7 +1841,7 @@ namespace RalvoRio
                 str3 = "40,Sv Ready,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Follow_OValue_M[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_SvReady[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1865,7 +1849,7 @@ namespace RalvoRio
                 str3 = "41,Sv Alarm,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Follow_OValue_P[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_SvAlarm[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1873,7 +1857,7 @@ namespace RalvoRio
                 str3 = "43,Sv On,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Follow_LValue[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_SvOn[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1881,7 +1865,7 @@ namespace RalvoRio
                 str3 = "45,Sensor Limit(-),";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Follow_ZC_Error[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_SensorLimitNegative[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1889,7 +1873,7 @@ namespace RalvoRio
                 str3 = "46,Sensor Limit(+),";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_Argument[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_SensorLimitPositive[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1897,7 +1881,7 @@ namespace RalvoRio
                 str3 = "47,Sensor Origin,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_OLP_ErrorCode[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_SensorOrigin[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1905,7 +1889,7 @@ namespace RalvoRio
                 str3 = "70,In-Position Pulse,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_InposRange[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_InPositionPulse[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1913,7 +1897,7 @@ namespace RalvoRio
                 str3 = "71,In-Position Time,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_InposOffset[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_InPositionTime[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
@@ -1921,7 +1905,7 @@ namespace RalvoRio
                 str3 = "72,In-Pos Escape Time,";
                 for (int i = 0; i < nCount; i++)
                 {
-                    str3 += string.Format("{0}", ai_InposTimeout[mDevice.listSwAxis[i].nHwId]);
+                    str3 += string.Format("{0}", ai_InPositionTimeOut[mDevice.listSwAxis[i].nHwId]);
                     if (i < nCount - 1) str3 += ",";
                 }
                 fw.WriteLine(str3);
