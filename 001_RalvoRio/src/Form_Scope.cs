@@ -214,9 +214,9 @@ namespace RalvoRio
 
             int raw_data_count = _rawDataCount;
             int nCurrentVersion = 0;
-            int nOldVersion = 0;
-            device.snetapi.GetOsVersion(ref nCurrentVersion, ref nOldVersion);
-            if (nOldVersion == 10)
+            int nDeviceId = 0;
+            device.snetapi.GetOsVersion(ref nCurrentVersion, ref nDeviceId);
+            if (nDeviceId == CDefines.snetP)
             {
                 if (nCurrentVersion > 1027)
                 {
@@ -239,9 +239,9 @@ namespace RalvoRio
             
             int repeatCount = 833;
             int nCurrentVersion = 0;
-            int nOldVersion = 0;
-            device.snetapi.GetOsVersion(ref nCurrentVersion, ref nOldVersion);
-            if (nOldVersion == 10)
+            int nDeviceId = 0;
+            device.snetapi.GetOsVersion(ref nCurrentVersion, ref nDeviceId);
+            if (nDeviceId == CDefines.snetP)
             {
                 if (nCurrentVersion > 1027)
                 {
