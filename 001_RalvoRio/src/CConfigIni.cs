@@ -416,7 +416,7 @@ namespace RalvoRio
             string strAxis = String.Empty;
             string strTmp = String.Empty;
 
-            device.listSwAxis.Clear();
+            lock (device.listSwAxis) device.listSwAxis.Clear();     // read by CDrvAction on CBgWorker's thread
 
             for (int i = 0; i < 32; i++)
             {
@@ -518,7 +518,7 @@ namespace RalvoRio
 
                 if (nUse == 1)
                 {
-                    device.listSwAxis.Add(device.listAxis[i]);
+                    lock (device.listSwAxis) device.listSwAxis.Add(device.listAxis[i]);
                     device.AxisNumber[nAxisList++] = i;
                 }
 

@@ -34,7 +34,9 @@ namespace RalvoRio
             if (stCmd != null)
                 DoCmd(stCmd);
 
-            foreach (CAxis axis in device.listSwAxis.ToArray())
+            CAxis[] axes;
+            lock (device.listSwAxis) axes = device.listSwAxis.ToArray();     // the UI thread rebuilds the list
+            foreach (CAxis axis in axes)
                 UpdateAxis(axis);
         }
 

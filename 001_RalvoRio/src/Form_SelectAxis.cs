@@ -204,7 +204,7 @@ namespace RalvoRio
             CIni mIni = new CIni();
             
 
-            mDevice.listSwAxis.Clear();
+            lock (mDevice.listSwAxis) mDevice.listSwAxis.Clear();
 
             for (int k = 0; k < mDevice.listAxis.Count; k++)
             {
@@ -220,7 +220,7 @@ namespace RalvoRio
                     mIni.WriteIniFile(strAxis, "use", "1");
 
                     mDevice.listAxis[k].nUse = 1;
-                    mDevice.listSwAxis.Add(mDevice.listAxis[k]);
+                    lock (mDevice.listSwAxis) mDevice.listSwAxis.Add(mDevice.listAxis[k]);
                     mDevice.listAxis[k].nSwId = j;
                     j++;
 
